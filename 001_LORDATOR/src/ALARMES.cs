@@ -40,7 +40,65 @@ namespace LORDATOR
 		// liste des routages
 		public ROUTE_ALARME[] Route_Alarmes;
 		public int ID;
-		protected abstract string[] SQL_ADD_CARTE_SYNTHESE(int ID_CARTE);
+		protected virtual string[] SQL_ADD_CARTE_SYNTHESE(int ID_CARTE)
+		{
+			// Chaque objet déjà présent dans la table reçoit une ligne par alarme pour la nouvelle carte, relais à 0
+			string[] SQL = new string[1];
+			SQL[0] = "INSERT INTO " + NameTable + "(IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,IDCARTESYNTHESE" + LISTE_RELAIS("") + ")"
+				+ " SELECT DISTINCT IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST," + ID_CARTE + LISTE_RELAIS("0") + " FROM " + NameTable
+				+ SCOPE() + " AND IDCARTESYNTHESE<>" + ID_CARTE;
+			return SQL;
+		}
+
+		// liste des colonnes R1..R16, ou de leurs valeurs (Valeur vide : noms des colonnes)
+		private string LISTE_RELAIS(string Valeur)
+		{
+			string Liste = "";
+			for (int k = 0; k < 16; k++)
+				Liste += "," + (Valeur == "" ? "R" + (k + 1) : Valeur);
+			return Liste;
+		}
+
+		private string SCOPE()
+		{
+			return " WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau)
+				+ "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client)
+				+ "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'";
+		}
+
+		/// <summary>
+		/// Une ligne par alarme (INDEX_LIST = rang dans Type_Alarmes) et par carte de synthèse.
+		/// </summary>
+		protected override string[] SQL_CREATE()
+		{
+			string[] SQL = new string[NB_ALARMES * NB_CARTES_SYNTHESE];
+			for (int i = 0; i < NB_ALARMES; i++)
+				for (int j = 0; j < NB_CARTES_SYNTHESE; j++)
+				{
+					string Relais = "";
+					for (int k = 0; k < 16; k++)
+						Relais += "," + DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]);
+					SQL[i * NB_CARTES_SYNTHESE + j] = "INSERT INTO " + NameTable + "(IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,IDCARTESYNTHESE" + LISTE_RELAIS("") + ") VALUES('"
+						+ Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "','" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "','" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "',"
+						+ ID + "," + i + "," + Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE + Relais + ")";
+				}
+			return SQL;
+		}
+
+		protected override string[] SQL_UPDATE_DATA()
+		{
+			string[] SQL = new string[NB_ALARMES * NB_CARTES_SYNTHESE];
+			for (int i = 0; i < NB_ALARMES; i++)
+				for (int j = 0; j < NB_CARTES_SYNTHESE; j++)
+				{
+					string Relais = "";
+					for (int k = 0; k < 16; k++)
+						Relais += (k == 0 ? "" : ",") + "R" + (k + 1) + "=" + DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]);
+					SQL[i * NB_CARTES_SYNTHESE + j] = "UPDATE " + NameTable + " SET " + Relais + SCOPE()
+						+ " AND ID=" + ID + " AND INDEX_LIST=" + i + " AND IDCARTESYNTHESE=" + Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE;
+				}
+			return SQL;
+		}
 		
 		/// <summary>
 		/// Runs every statement built by the derived class for the new summary card.

@@ -1039,11 +1039,11 @@ namespace LORDATOR
             else //Emetteur principal
             {
                 Trame[Cpt].TRAME_RESTORE = FCT_TRAME.DBLDIR_CFG_RESTORE();
-                Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNCHRO_CAN(this.ID_SYNCHRO_CAN);
+                Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNCHRO_CAN(ID_SYNCHRO_CAN);
                 Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ID_SYNCHRO_CAN);
                 Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_MAITRE(OFFSET_CARTE_S);
                 Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ID_MAITRE);
-                Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNTHESE_ALARME(this.ID_SYNTHESE_ALARME);
+                Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNTHESE_ALARME(ID_SYNTHESE_ALARME);
                 Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ALARMES_FIL_EAU);
                 if (GROUPE_CARTE_RECEPTION == 1)
                     Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_CORRESPONDANT(this.ID_CARTE_RECEPTION * 2 + OFFSET_CARTE_R_D2);
@@ -1225,11 +1225,11 @@ namespace LORDATOR
             Trame[Cpt].TRAME_READ = new byte[1];
             Trame[Cpt++].TRAME_READ[0] = 33;
             //Configuration
-            Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNCHRO_CAN(this.ID_SYNCHRO_CAN);
+            Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNCHRO_CAN(ID_SYNCHRO_CAN);
             Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ID_SYNCHRO_CAN);
             Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_MAITRE(OFFSET_CARTE_S);
             Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ID_MAITRE);
-            Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNTHESE_ALARME(this.ID_SYNTHESE_ALARME);
+            Trame[Cpt].TRAME_WRITE = FCT_TRAME.WRITE_ID_SYNTHESE_ALARME(ID_SYNTHESE_ALARME);
             Trame[Cpt++].TRAME_READ = FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ALARMES_FIL_EAU);
 
             CARTE_RECEPTION Reception = new CARTE_RECEPTION(this.ConnectDB, this.Site, this.Reseau, this.Client);

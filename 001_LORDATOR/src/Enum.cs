@@ -27,6 +27,35 @@ namespace LORDATOR
     INIT_INDEX_HISTO   = 0xA6,
     ACK_INIT_INDEX_HISTO = 0xA7,
 
+    // Codes des trames de paramétrage (octet 0, puis octet 2 = bloc : écriture 0x2n, lecture 0x4n, mémorisation 0x5n)
+    IDENTIFICATION     = 0xC0,
+    CONF               = 0xC0,
+    READ_TYPE          = 0x21,
+    CONF_R             = 0x21,
+    PILOTAGE_GLOBAL_CFG = 0x21,
+    WRITE_nn           = 0xC1,
+    READ_nn            = 0x41,
+    READ_nn_OK         = 0x41,
+    READ_SBP           = 0x51,
+    READ_AP            = 0x52,
+    CMD_nn             = 0x23,
+    READ_CC            = 0x43,
+    WRITE_CC           = 0x25,
+    READ_SC            = 0x45,
+    WRITE_AC           = 0x24,
+    READ_AC            = 0x44,
+    WRITE_AP_AC        = 0x26,
+    READ_AP_AC         = 0x46,
+    READ_CBP           = 0x47,
+    WRITE_SBP          = 0x57,
+    WRITE_DATA         = 0x28,
+    READ_DATA          = 0x48,
+    READ_DATA_DATA     = 0x49,
+    RELAIS_CFG         = 0x04,
+    FIN_CFG_TST___     = 0x01,
+    // Entrée et sortie du mode paramétrage : valeurs non retrouvées, prises sur l'arrêt et la reprise du balayage IR
+    PARAM_ON           = 0x5E,
+    PARAM_OFF          = 0x5F,
   }
   /// <summary>
   /// Fonctions COM niveau 2
@@ -171,6 +200,9 @@ namespace LORDATOR
     Cfg21Read     = 0x49,
     Cfg21Restore  = 0x59,
 
+    RELAIS_TEST_ALARME_RESTORE = 0x52,
+    SABLIER       = 0x12,
+
 
   }
 
@@ -226,7 +258,22 @@ namespace LORDATOR
     CARTE_EXCLU      = 12,
     AUX_2            = 13,
     AUX_3            = 14,
-    RESET            = 15
+    RESET            = 15,
+    // Libellés des évènements de la mémoire d'évènements (codes 0 à 15), lus par leur nom : valeurs propres
+    ALARME_HABILITATION = 16,
+    ALARME_QUALIFICATION = 17,
+    ALARME_VANDALISME = 18,
+    ALARME_LUMINOSITE = 19,
+    ALARME_PRESENCE_ALIM_1 = 20,
+    ALARME_PRESENCE_ALIM_2 = 21,
+    ALARME_AUX = 22,
+    ALARME_COMM_AUX_MAITRE = 23,
+    ALARME_COMM_MAITRE_CENTRALE = 24,
+    ALARME_IRRECUPERABLE = 25,
+    ALARME_COMMUNICATION = 26,
+    ALARME_RECALAGE = 27,
+    ALARME_ARR_DEF_MASQUE = 28,
+    ALARME_SYNTHESE = 29
   }
 
   /// <summary>
@@ -247,7 +294,20 @@ namespace LORDATOR
     R2_G0 = 7,
     R2_G1 = 8,
     R3_G0 = 9,
-    R4_G0 = 10
+    R4_G0 = 10,
+    Nulle = AUCUNE,
+    EMISSION_H0 = E1_G0,
+    EMISSION_H1 = E1_G1,
+    EMISSION_C2_H0 = E2_G0,
+    EMISSION_C2_H1 = E2_G1,
+    RECEPTION_H0 = R1_G0,
+    RECEPTION_H1 = R1_G1,
+    RECEPTION_C2_H0 = R2_G0,
+    RECEPTION_C2_H1 = R2_G1,
+    RECEPTION_H2 = R3_G0,
+    RECEPTION_H3 = R4_G0,
+    // Carte d'entrées/sorties listée dans la gestion des cartes E/R : valeur non retrouvée
+    TYPE_CARTE_ENTREE_SORTIE = 11
   }
 
   /// <summary>
@@ -264,7 +324,27 @@ namespace LORDATOR
     EMISSION       = 1,
     RECEPTION      = 2,
     SYNTHESE       = 3,
-    SYNTHESE_AUX   = 4
+    SYNTHESE_AUX   = 4,
+    CARTE_AUCUNE   = AUCUNE,
+    CARTE_EMISSION = EMISSION,
+    COM_EMISSION   = EMISSION,
+    BARRIERE       = EMISSION,
+    Barriere       = EMISSION,
+    BASE_EMISSION  = EMISSION,
+    RS232          = EMISSION,
+    CARTE_RECEPTION = RECEPTION,
+    COM_RECEPTION  = RECEPTION,
+    EMISION        = RECEPTION,
+    RDSDEL         = RECEPTION,
+    CARTE_SYNTHESE = SYNTHESE,
+    COM_SYNTHESE   = SYNTHESE,
+    Carte_synthese = SYNTHESE,
+    CARTE_SYNTHESE_AUX = SYNTHESE_AUX,
+    COM_AUX        = SYNTHESE_AUX,
+    Carte_Synthese_Sur_Optiques = SYNTHESE_AUX,
+    // Carte réseau et modem : valeurs non retrouvées, prises hors des précédentes
+    AI_UNITAIRE    = 5,
+    MODEM          = 6
   }
 
 
@@ -276,6 +356,116 @@ namespace LORDATOR
     EMISSION = 0,
     RECEPTION = 1,
     AUCUNE = 2,
+    Emission = EMISSION,
+    Reception = RECEPTION,
+    RECEPTEUR = RECEPTION,
+    // Colonne neuve, sans côté composé (affichée comme aucune)
+    DOUBLE = AUCUNE,
+  }
+
+  /// <summary>
+  /// Blocs des trames de paramétrage (écriture)
+  /// </summary>
+  public enum REF_FCT_SVPERSONNALISE
+  {
+    ID = 0x21,
+    DOUBLE_DIRECTION = 0x27,
+  }
+
+  /// <summary>
+  /// Fonctions d'asservissement (horloge, TCY, reset, escargot)
+  /// </summary>
+  public enum REF_FCT_ASSERVISSEMENT
+  {
+    // HORODATAGE, JOUR, CALAGE_TCY et RESET_GENERALE : valeurs non retrouvées, prises sur DEF_HEURE, DEF_DATE, DEF_SABLIER et RESET
+    HORODATAGE = 0x10,
+    JOUR = 0x11,
+    CALAGE_TCY = 0x12,
+    RESET_GENERALE = 0x0C,
+    MULT_TPS_MASQUAGE_ESCARGOT = 0x29,
+  }
+
+  /// <summary>
+  /// Identifiants des paramètres simple direction
+  /// </summary>
+  public enum REF_ID_SVPERSONNALISE
+  {
+    SYNCHRO = 0x01,
+    MAITRE = 0x02,
+    SYTHESE_ALARME = 0x03,
+    CORRESPONDANT = 0x04,
+    NB_TIMESLOT_DETECTE = 0x05,
+    TPS_SYNCHRO = 0x06,
+    NUM_TIMESLOT = 0x07,
+    NB_CELLULE = 0x08,
+    TPS_OCCULTATION_TIMESLOT_1 = 0x09,
+    TPS_OCCULTATION_TIMESLOT_2 = 0x0A,
+    TPS_OCCULTATION_TIMESLOT_3 = 0x0B,
+    TPS_OCCULTATION_TIMESLOT_4 = 0x0C,
+    TPS_OCCULTATION_TIMESLOT_5 = 0x0D,
+    TPS_OCCULTATION_TIMESLOT_6 = 0x0E,
+    TPS_OCCULTATION_TIMESLOT_7 = 0x0F,
+    TPS_OCCULTATION_TIMESLOT_8 = 0x10,
+    TPS_MASQUAGE = 0x11,
+    MASQUE_DISQUE = 0x12,
+    NB_FAISCEAU_ADJ = 0x13,
+    RETRY_ALARME = 0x14,
+    NB_TIMESLOT_PAR_SYNCHRO = 0x15,
+    TPS_ENTRE_TIMESLOT1 = 0x16,
+    TEMPERATURE_HAUTE = 0x17,
+    TEMPERATURE_BASSE = 0x18,
+    RETRY_POOLING = 0x19,
+    MAX_POOLING = 0x1A,
+    PERIODE_TIMING = 0x1B,
+    MAX_CELL_DISQ = 0x1C,
+    PUISS_EMETTEUR = 0x1D,
+    PERIODE_BROUILLARD = 0x1E,
+    DELTA_BROUILLARD = 0x1F,
+    PERIODE_CYCLIQUE = 0x20,
+    NB_CELLULE_MAX_TIMESLOT1 = 0x21,
+    SYNTHESE_AUXILIAIRE = 0x23,
+    RESET = 0x24,
+    ANTI_STROBO = 0x25,
+    AP_AUXILIAIRE = 0x26,
+    NB_CELLULE_MAX_TIMESLOT2 = 0x27,
+    NB_CELLULE_MAX_TIMESLOT3 = 0x28,
+    NB_CELLULE_MAX_TIMESLOT4 = 0x29,
+    TPS_ENTRE_TIMESLOT2 = 0x2A,
+    TPS_ENTRE_TIMESLOT3 = 0x2B,
+    TPS_ENTRE_TIMESLOT4 = 0x2C,
+  }
+
+  /// <summary>
+  /// Identifiants des paramètres double direction
+  /// </summary>
+  public enum REF_DBLDIR
+  {
+    DBLDIR_ON = 0x80,
+    ID_SECONDAIRE = 0x81,
+    NUM_TIME_SLOT = 0x82,
+    ID_CORRESPONDANT = 0x83,
+    NB_CELL = 0x84,
+    PUISSANCE = 0x85,
+    TPS_MASQ = 0x86,
+    TPS_OCCULT_TS1 = 0x87,
+    TPS_OCCULT_TS2 = 0x88,
+    TPS_OCCULT_TS3 = 0x89,
+    TPS_OCCULT_TS4 = 0x8A,
+    NB_FAISCEAU_ADJ = 0x8B,
+    BROUILLARD_DISQ = 0x8C,
+    DELTA_BROUILLARD = 0x8D,
+    MAX_CELL_DISQ = 0x8E,
+  }
+
+  /// <summary>
+  /// Identifiants des paramètres du bloc escargot
+  /// </summary>
+  public enum REF_MULT_TPS_MASQUAGE_ESCARGOT
+  {
+    BASSE = 0x2E,
+    F1_SEUL = 0x2F,
+    BASSE_DBLDIR = 0x8F,
+    F1_SEUL_DBLDIR = 0x90,
   }
 
   #endregion

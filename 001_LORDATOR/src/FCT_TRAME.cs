@@ -265,9 +265,7 @@ namespace LORDATOR
             Trame[i].TRAME_WRITE[3] = Numero_Jour;
             Trame[i].TRAME_WRITE[4] = Fonctions.HEXA_VERS_BCD((byte)HoroDatage.Day);
             Trame[i].TRAME_WRITE[5] = Fonctions.HEXA_VERS_BCD((byte)HoroDatage.Month);
-            // The two-digit year is parsed as a decimal string and not converted to BCD, unlike
-            // the other fields. Example: 2023 is sent as 23 (0x17), not 0x23.
-            Trame[i].TRAME_WRITE[6] = Byte.Parse(HoroDatage.ToString("yy"));
+            Trame[i].TRAME_WRITE[6] = Fonctions.HEXA_VERS_BCD(Byte.Parse(HoroDatage.ToString("yy")));
             return Trame;
         }
         /// <summary>
@@ -627,9 +625,8 @@ namespace LORDATOR
         }
         public static short READ_TPS_MULT_ESCARGOT(byte[] Trame_Read, short TPS_MASQUAGE)
         {
-            // The high byte is divided by 256 using integer division, so it always adds 0. The
-            // result is low byte / 256 * TPS_MASQUAGE. Example: 128 with 200 gives 100.
-            return (short)Math.Round((((Trame_Read[4] + (Trame_Read[5] / 256))) / 256.0 * TPS_MASQUAGE)); //On doit obtenir un chiffre entre 0 et 255
+            // Valeur 16 bits (octet bas, octet haut) ramenée sur 256 puis multipliée par le temps de masquage.
+            return (short)Math.Round((((Trame_Read[4] + (Trame_Read[5] * 256))) / 256.0 * TPS_MASQUAGE)); //On doit obtenir un chiffre entre 0 et 255
             //On divise le dernier par 256 pour obtenir un chiffre entre 0 et 256 afin de ne pas perdre de précision durant la transformation
         }
         public static byte[] WRITE_F1_SEUL(bool F1Seul)
@@ -659,14 +656,13 @@ namespace LORDATOR
             return INSTRUCTION;
         }
         /// <summary>
-        /// Unpacks the mask with bit 0 in element 0. Only seven bits are read, so element 7 is
-        /// always false.
+        /// Unpacks the mask with bit 0 in element 0, one element per beam.
         /// </summary>
         public static bool[] READ_DISQ_FORCEE(byte[] Trame_Read)
         {
             int Masque = Trame_Read[4];
             bool[] RESULTAT = new bool[8];
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < 8; i++)
             {
                 RESULTAT[i] = (Masque & 0x01) == 1 ? true : false;
                 Masque = Masque >> 1;
@@ -1165,7 +1161,7 @@ namespace LORDATOR
         }
         public static short READ_DBLDIR_TPS_MULT_ESCARGOT(byte[] Trame_Read, short TPS_MASQUAGE)
         {
-            return (short)Math.Round((((Trame_Read[4] + (Trame_Read[5] / 256))) / 256.0 * TPS_MASQUAGE)); //On doit obtenir un chiffre entre 0 et 255
+            return (short)Math.Round((((Trame_Read[4] + (Trame_Read[5] * 256))) / 256.0 * TPS_MASQUAGE)); //On doit obtenir un chiffre entre 0 et 255
             //On divise le dernier par 256 pour obtenir un chiffre entre 0 et 256 afin de ne pas perdre de précision durant la transformation
         }
         public static byte[] CFG_RESTORE()

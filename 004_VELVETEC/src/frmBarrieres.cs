@@ -6,8 +6,6 @@ using System.Data.OleDb;
 using System.Threading;
 
 using SplashScreen;
-using AI_Main;
-using BARRIERES;
 using OwnerBoxes;
 using LORDATOR;
 using Barrieres;

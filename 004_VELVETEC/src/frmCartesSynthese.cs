@@ -7,7 +7,7 @@ using LORDATOR;
 
 namespace VELVETEC
 {
-	public class frmCartesSynthese : frmRef
+	public partial class frmCartesSynthese : frmRef
 	{
 		OwnerBoxes.NONF CONFNONF;
 		private System.Windows.Forms.Label lblExtention;

@@ -163,15 +163,13 @@ namespace VELVETEC
         }
 
         /// <summary>
-        /// Replaces the beam array for the zone, discarding any previous beams, and records the
-        /// count in Memo_Tag_Carte. Both arrays are indexed by Zone, so it must be within their
+        /// Replaces the beam array for the zone, discarding any previous beams. Both arrays are indexed by Zone, so it must be within their
         /// bounds. Beams are drawn right to left for an emitter and left to right otherwise; with
         /// NB_F 0 the array is empty.
         /// </summary>
         private void Gestion_Faisceaux(bool Emetteur, int NB_F, int Zone)
         {
             tabFaisceauxColonne[Zone] = new Faisceau[NB_F];
-            Memo_Tag_Carte[Zone].NB_FAISCEAUX = NB_F;
             for (int i = 0; i < NB_F; i++)
             {
                 tabFaisceauxColonne[Zone][i].Couleur = Color.Red;

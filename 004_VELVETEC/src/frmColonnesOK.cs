@@ -50,21 +50,8 @@ namespace VELVETEC
 		/// </summary>
 		private  Faisceau[][] tabFaisceauxColonne = new Faisceau[4][];
 		private Colonne Col = new Colonne();
-		private struct TAG_CARTE {
-			public int CARTE_A;
-			public int CARTE_B;
-			public string TYPE_CARTE;
-			public int NBF;
-			public int ADRESSELD;
-
-		}
 
 		private TAG_CARTE[] Memo_Tag_Carte = new TAG_CARTE[4];
-		private struct PRECED_INDEX_CBO {
-			public int TYPE_CARTE;
-			public int NBF;
-			public int ZONE;
-		}
 
 		/// <summary>
 		/// These hold the previous combo indexes for each side, so a selection that fails
@@ -121,10 +108,15 @@ namespace VELVETEC
 			// the lists must be ready before the selections below are applied.
 			MAJ_RES_LOC();
 			Refresh_Liste();
-			// "NU" is appended after Refresh_Liste has filled the zone lists, so it is never the
-			// first entry unless the zone list is empty.
+			// "NU" (index 0) means no zone.
 			cboZoneD1.Items.Add("NU");
 			cboZoneD2.Items.Add("NU");
+			// numéros de zone : l'index dans la liste est le numéro
+			for (int i = 1; i < 100; i++)
+			{
+				cboZoneD1.Items.Add(i.ToString());
+				cboZoneD2.Items.Add(i.ToString());
+			}
 
 			// Setting SelectedIndex raises the change events while Init is still true. Index 2
 			// requires cboD1 and cboD2 to hold at least three card types, otherwise an
@@ -134,8 +126,6 @@ namespace VELVETEC
 			cboD1NBF.SelectedIndex = 0;
 			cboD2NBF.SelectedIndex = 0;
 
-			// If the zone list is empty, index 0 is the "NU" entry added above. Otherwise it is
-			// the first real zone.
 			cboZoneD1.SelectedIndex = 0;
 			cboZoneD2.SelectedIndex = 0;
 

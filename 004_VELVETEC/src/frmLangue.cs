@@ -42,7 +42,7 @@ namespace VELVETEC
 				item.Tag=fi.Name.Substring(0,fi.Name.Length-4);
 
 				// Charger les resources XML
-				RM=new XMLLangue(Application.StartupPath+"\\langues\\"+(string)item.Tag+".xml");
+				RM=new XMLLangue(Application.StartupPath+"\\Langues\\"+(string)item.Tag+".xml");
 				// The list shows the name each file gives under the key LANGUE, not the file name.
 				item.Text=RM.GetString("LANGUE");
 

@@ -1,0 +1,89 @@
+extern alias app;
+using System.Data;
+using Xunit;
+using app::LORDATOR;
+
+namespace MIRADOR.Tests
+{
+	/// <summary>
+	/// Couche de données (LORDATOR) sur une copie de ref.mdb, par les appels que fait le programme.
+	/// </summary>
+	public class DonneesTests : Base
+	{
+		// Comme frmMainSite.AJOUT_RESEAU : le réseau, sa carte de synthèse maître et ses alarmes
+		private void NouveauReseau(string Client, string Site, string Reseau)
+		{
+			new CLIENT(Cnx, Client).CREATE_RECORD();
+			new SITE(Cnx, Site, Client).CREATE_RECORD();
+			Assert.Equal(0, new RESEAU(Cnx, Site, Reseau, Client).CREATE_RECORD());
+			CARTE_SYNTHESE CS = new CARTE_SYNTHESE(Cnx, Site, Reseau, Client);
+			CS.IDCARTE = CS.Find_Index(1)[0];
+			CS.CREATE_RECORD();
+			ALARMES A = new ALARMES_CARTES_SYNTHESE(Cnx, Site, Reseau, Client);
+			A.ID = CS.IDCARTE;
+			A.CREATE_RECORD();
+		}
+
+		[Fact]
+		public void UnReseauCreeSeRelitAvecSaCarteEtSesAlarmes()
+		{
+			NouveauReseau("Client A", "Site 1", "Reseau 1");
+			RESEAU R = new RESEAU(Cnx, "Site 1", "Reseau 1", "Client A");
+			R.RECUP_RECORD();
+			Assert.Equal(22, R.Cfg_TEMP_HAUTE);
+
+			ALARMES_CARTES_SYNTHESE A = new ALARMES_CARTES_SYNTHESE(Cnx, "Site 1", "Reseau 1", "Client A");
+			A.ID = 0;
+			A.Route_Alarmes[3].Routage[0].RELAIS[5] = true;
+			A.UPDATE_RECORD();
+			A = new ALARMES_CARTES_SYNTHESE(Cnx, "Site 1", "Reseau 1", "Client A");
+			A.ID = 0;
+			A.RECUP_RECORD();
+			Assert.Equal(1, A.NB_CARTES_SYNTHESE);
+			Assert.Equal(12, A.DS.Tables[0].Rows.Count);
+			Assert.True(A.Route_Alarmes[3].Routage[0].RELAIS[5]);
+			Assert.False(A.Route_Alarmes[3].Routage[0].RELAIS[4]);
+		}
+
+		[Fact]
+		public void UnNomDeClientEnDoubleEstRefuse()
+		{
+			Assert.Equal(0, new CLIENT(Cnx, "Dupont").CREATE_RECORD());
+			Assert.Equal(1, new CLIENT(Cnx, "Dupont").CREATE_RECORD());
+		}
+
+		[Fact]
+		public void FindIndexRendLesIdLibres()
+		{
+			NouveauReseau("C", "S", "R");
+			COLONNE Col = new COLONNE(Cnx, "S", "R", "C");
+			foreach (int Id in new int[] { 1, 2, 4 })
+			{
+				Col.IDCOLONNE = Id;
+				Col.CREATE_RECORD();
+			}
+			Assert.Equal(new int[] { 0, 3, 5 }, Col.Find_Index(3));
+		}
+
+		[Fact]
+		public void MajBaseAccepteRefEtRefuseUneAutreVersion()
+		{
+			Cnx.Open();
+			Assert.True(MAJBASE.VerifCompatibiliteBase(Cnx));
+			new app::System.Data.OleDb.OleDbCommand("UPDATE VERSION SET Version='1.0.0.9'", Cnx).ExecuteNonQuery();
+			Assert.False(MAJBASE.VerifCompatibiliteBase(Cnx));
+		}
+
+		[Fact]
+		public void UneTrameEcriteSeRelitALIdentique()
+		{
+			// La carte répond à une lecture (bloc 0x41) avec les données écrites (bloc 0x21)
+			byte[] Ecrite = FCT_TRAME.WRITE_TPS_MULT_ESCARGOT(7 * 256 / 5);
+			byte[] Lue = (byte[])Ecrite.Clone();
+			Lue[2] = (byte)FCT_COM_NIVEAU_2.Cfg21Read;
+			Assert.Equal(7, FCT_TRAME.READ_TPS_MULT_ESCARGOT(Lue, 5));
+			bool[] Disq = FCT_TRAME.READ_DISQ_FORCEE(FCT_TRAME.WRITE_DISQ_FORCEE(0x81));
+			Assert.True(Disq[0] && Disq[7] && !Disq[1]);
+		}
+	}
+}
