@@ -6,6 +6,43 @@ using OleDbConnection = app::System.Data.OleDb.OleDbConnection;
 namespace MIRADOR.Tests
 {
 	/// <summary>
+	/// Le programme lit ses fichiers dans Application.StartupPath, qui est ici le dossier de l'hôte de test :
+	/// on y met les fichiers qui accompagnent l'exe (langues, ref.mdb) le temps des tests, puis on les retire.
+	/// </summary>
+	public class Installation : IDisposable
+	{
+		private readonly System.Collections.Generic.List<string> Poses = new System.Collections.Generic.List<string>();
+
+		public Installation()
+		{
+			string Ici = AppDomain.CurrentDomain.BaseDirectory, La = System.Windows.Forms.Application.StartupPath;
+			if (!Directory.Exists(Path.Combine(La, "Langues")))
+			{
+				Directory.CreateDirectory(Path.Combine(La, "Langues"));
+				Poses.Add(Path.Combine(La, "Langues"));
+			}
+			foreach (string f in new string[] { "ref.mdb", "Langues/MIRADOR.fr.xml", "Langues/MIRADOR.en.xml", "ParamSoft.cfg", "rescopie.mir.tmp", "logRS232.txt" })
+				if (!File.Exists(Path.Combine(La, f)))
+				{
+					if (File.Exists(Path.Combine(Ici, f)))
+						File.Copy(Path.Combine(Ici, f), Path.Combine(La, f));
+					Poses.Add(Path.Combine(La, f));
+				}
+		}
+
+		public void Dispose()
+		{
+			foreach (string f in Poses)
+				if (File.Exists(f)) File.Delete(f); else if (Directory.Exists(f)) Directory.Delete(f, true);
+		}
+	}
+
+	[Xunit.CollectionDefinition("Programme")]
+	public class Programme : Xunit.ICollectionFixture<Installation>
+	{
+	}
+
+	/// <summary>
 	/// Copie de ref.mdb (construite à côté de l'exe) ouverte avec le mot de passe d'usine.
 	/// </summary>
 	public class Base : IDisposable
