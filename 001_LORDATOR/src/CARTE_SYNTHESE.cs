@@ -194,6 +194,26 @@ namespace LORDATOR
             Reception.Liste_Obj_In_DB();      
         }
         /// <summary>
+        /// Removes a deleted board from the alarm tables: the rows routing alarms to it and its own
+        /// auxiliary alarm rows, so that each table keeps one row per alarm and remaining board, the
+        /// layout RECUP_DATA reads.
+        /// </summary>
+        public void DELETE_ROUTAGE(Int32 ID)
+        {
+            String[] TempSQL = { "ALARMES_BARRIERES WHERE IDCARTESYNTHESE", "ALARMES_CARTES_EMISSION WHERE IDCARTESYNTHESE", "ALARMES_CARTES_RECEPTION WHERE IDCARTESYNTHESE", "ALARMES_CARTES_SYNTHESE WHERE IDCARTESYNTHESE", "ALARMES_CARTES_AUXILAIRES WHERE ID" };
+            if (ConnectDB.State == ConnectionState.Closed)
+                ConnectDB.Open();
+            for (int i = 0; i < TempSQL.Length; i++)
+            {
+                oCmd = new OleDbCommand("DELETE FROM " + TempSQL[i] + "=? AND IDSITE=? AND IDCLIENT=? AND IDRESEAU=?", ConnectDB);
+                oCmd.Parameters.AddWithValue("@ID", ID);
+                oCmd.Parameters.AddWithValue("@IDSITE", Site);
+                oCmd.Parameters.AddWithValue("@IDCLIENT", Client);
+                oCmd.Parameters.AddWithValue("@IDRESEAU", Reseau);
+                oCmd.ExecuteNonQuery();
+            }
+        }
+        /// <summary>
         /// Clears routing columns R5-R16 for this board in every alarm table. R1-R4 are left
         /// untouched.
         /// </summary>

@@ -73,12 +73,13 @@ namespace LORDATOR
         /// <summary>
         /// Deletion runs in a fixed order. Barriers of both zones go first, then the zones, then
         /// the alarm cards. After that, references held by other columns are cleared. The column
-        /// row is removed last. Entries 4 to 9 are set only when the slot's card type matches, so
-        /// those entries stay null for any other type.
+        /// row is removed next, then the column's cards and the alarms of the removed barriers.
+        /// Entries 4 to 9 are set only when the slot's card type matches, so those entries stay
+        /// null for any other type.
         /// </summary>
         protected override string[] SQL_DELETE(int ID)
         {
-            string[] SQL = new string[15];
+            string[] SQL = new string[18];
             SQL[0] = "DELETE FROM BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDZONE=" + IDZONED1 + "";
             SQL[1] = "DELETE FROM BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDZONE=" + IDZONED2 + "";
             SQL[2] = "DELETE FROM ZONES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + IDZONED1 + "";
@@ -89,7 +90,7 @@ namespace LORDATOR
             // targets.
             if (TYPE_D1_H0 == TYPE_CARTE.E1_G0)
                 SQL[4] = "DELETE FROM ALARMES_CARTES_EMISSION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + ID_C_D1_H0 + "";
-            if (TYPE_D1_H2 == TYPE_CARTE.E2_G0)
+            if (TYPE_D2_H0 == TYPE_CARTE.E2_G0)
                 SQL[5] = "DELETE FROM ALARMES_CARTES_EMISSION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + ID_C_D2_H0 + "";
             if (TYPE_D1_H0 == TYPE_CARTE.R1_G0)
                 SQL[6] = "DELETE FROM ALARMES_CARTES_RECEPTION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + ID_C_D1_H0 + "";
@@ -110,6 +111,10 @@ namespace LORDATOR
             SQL[13] = "UPDATE COLONNES SET IDZONED2=0 WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDZONED2=" + IDZONED2 + "";
 
             SQL[14] = "DELETE FROM COLONNES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + ID + "";
+            // les cartes de la colonne, et les alarmes des barrières supprimées plus haut
+            SQL[15] = "DELETE FROM CARTES_EMISSION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDCOLONNE=" + ID + "";
+            SQL[16] = "DELETE FROM CARTES_RECEPTION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDCOLONNE=" + ID + "";
+            SQL[17] = "DELETE FROM ALARMES_BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID NOT IN (SELECT ID FROM BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "')";
             return SQL;
         }
         /// <summary>

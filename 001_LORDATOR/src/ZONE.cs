@@ -145,6 +145,11 @@ namespace LORDATOR
 				Bar.GROUPE_CARTE_EMISSION = Type_D == TYPE_D.EMISSION ? Groupe[h] : Groupe[2 + h];
 				Bar.ID_CARTE_RECEPTION = Type_D == TYPE_D.EMISSION ? Carte[2 + h] : Carte[h];
 				Bar.GROUPE_CARTE_RECEPTION = Type_D == TYPE_D.EMISSION ? Groupe[2 + h] : Groupe[h];
+				// deux barrières d'une même carte ne partagent pas un balayage (BARRIERE.VERIF_TS_OK) : premier libre
+				DataTable Pris = LIRE("SELECT TIME_SLOT FROM BARRIERES WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=? AND (ID_CARTE_EMISSION=? OR ID_CARTE_RECEPTION=?)",
+					Bar.ID_CARTE_EMISSION, Bar.ID_CARTE_RECEPTION);
+				while (Pris.Select("TIME_SLOT=" + Bar.Time_Slot).Length != 0)
+					Bar.Time_Slot++;
 				Bar.CREATE_RECORD();
 				ALARMES_BARRIERES Alarmes = new ALARMES_BARRIERES(ConnectDB, Site, Reseau, Client);
 				Alarmes.ID = Bar.IDBarriere;

@@ -1016,10 +1016,10 @@ namespace VELVETEC
 					} // switch
 					// Progress is the position in the current packet. For example, Index 3 in an
 					// 8-entry packet gives (3+1)*100/8 = 50. The catch discards any exception from
-					// the assignment.
+					// the computation.
 					try
 					{
-						prgB.Value = ((Index + 1)*100/Len);
+						Progression((Index + 1)*100/Len);
 					}
 					catch
 					{
@@ -1636,7 +1636,7 @@ namespace VELVETEC
 					} // switch
 					try
 					{
-						prgB.Value = ((Index + 1)*100/Len);
+						Progression((Index + 1)*100/Len);
 					}
 					catch
 					{
@@ -1694,6 +1694,24 @@ namespace VELVETEC
 			if (Pause != 0)
 				Pause--;
 		}
+
+		/// <summary>
+		/// Progress set by the Charge, Remonte and network addressing workers. The bar is set on the
+		/// UI thread, and only when its value changes: a control repainted while a worker invalidates
+		/// it throws on the UI thread under Mono, and that unhandled exception ends the application.
+		/// </summary>
+		private void Progression(int Valeur)
+		{
+			if (Valeur == Progres || !IsHandleCreated)
+				return;
+			Progres = Valeur;
+			BeginInvoke(new MethodInvoker(delegate
+			{
+				if (!prgB.IsDisposed && Valeur >= prgB.Minimum && Valeur <= prgB.Maximum)
+					prgB.Value = Valeur;
+			}));
+		}
+		private int Progres = -1;
 		private void MAJ_RES_LOC()
 		{
 			strtxtPbCOMRS232		= frmMain.LocRM.GetString("txtPbCOMRS232");
@@ -2006,7 +2024,7 @@ namespace VELVETEC
 					{
 						// For example, 5 of 20 values sent gives (20 - 15) * 100 / 20 = 25. An
 						// empty list divides by zero, and the catch discards that.
-						prgB.Value = (Nb_paquets - ColPaquetTrames.Count)*100/Nb_paquets;
+						Progression((Nb_paquets - ColPaquetTrames.Count)*100/Nb_paquets);
 					}
 					catch
 					{

@@ -1102,6 +1102,7 @@ namespace VELVETEC
 					// The card's alarm records are deleted before the card record itself.
 					tmpAL.DELETE_RECORD(((TAGOBJ)lstObjs.SelectedItems[0].Tag).ID,"",IDRESEAU,"");
 					tmpObj.DELETE_RECORD(((TAGOBJ)lstObjs.SelectedItems[0].Tag).ID,"",IDRESEAU,"");
+					tmpObj.DELETE_ROUTAGE(((TAGOBJ)lstObjs.SelectedItems[0].Tag).ID);
 					
 					lstObjs.Items.RemoveAt(this.lstObjs.SelectedItems[0].Index);
 					pnlParam.Visible = false;

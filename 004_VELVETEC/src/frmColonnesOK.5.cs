@@ -379,10 +379,11 @@ namespace VELVETEC
                 if (tg_d1 != Preced_Gauche)
                 {
                     int Index = ZN.ZONE_RESERVE(cboZoneD1.SelectedIndex, (TYPE_D)cboD1.SelectedIndex);
-                    // The column is accepted when ZONE_RESERVE returns 0 or when zone index 0 is
-                    // selected. Index 0 is also what "case 2" of cboD1 forces, so that detector
-                    // type never hits the reservation check.
-                    if (Index == 0 || cboZoneD1.SelectedIndex == 0)
+                    // The column is accepted when ZONE_RESERVE returns 0, when zone index 0 is
+                    // selected, or when this side already holds that zone with that type (its own
+                    // row is what ZONE_RESERVE found). Index 0 is also what "case 2" of cboD1
+                    // forces, so that detector type never hits the reservation check.
+                    if (Index == 0 || cboZoneD1.SelectedIndex == 0 || (Colonne.IDZONED1 == cboZoneD1.SelectedIndex && Colonne.TYPED1 == (TYPE_D)cboD1.SelectedIndex))
                     {
                         // The column is built before the snapshot is updated. If CONCEPT_COLONNE
                         // throws, Preced_Gauche keeps the old values and the next click checks the
@@ -395,6 +396,8 @@ namespace VELVETEC
                         // and hands editing to the right.
                         pnlGauche.Enabled = false;
                         pnlDroite.Enabled = true;
+                        // CONCEPT_COLONNE remet la zone à NU quand il supprime la carte qui la portait
+                        tg_d1.Ind_Zone = cboZoneD1.SelectedIndex;
                         tg_d1.CopyTo(ref Preced_Gauche);
                     }
                     else
@@ -420,11 +423,11 @@ namespace VELVETEC
 
                 if (tg_d2 != Preced_Droite)
                 {
-                    // Same rule as the left side: 0 from ZONE_RESERVE, or zone index 0, means the
-                    // zone may be used. Any other value is shown to the operator as the
-                    // conflicting number.
+                    // Same rule as the left side: 0 from ZONE_RESERVE, zone index 0, or the zone
+                    // this side already holds, means the zone may be used. Any other value is
+                    // shown to the operator as the conflicting number.
                     int Index = ZN.ZONE_RESERVE(cboZoneD2.SelectedIndex, (TYPE_D)cboD2.SelectedIndex);
-                    if (Index == 0 || cboZoneD2.SelectedIndex == 0)
+                    if (Index == 0 || cboZoneD2.SelectedIndex == 0 || (Colonne.IDZONED2 == cboZoneD2.SelectedIndex && Colonne.TYPED2 == (TYPE_D)cboD2.SelectedIndex))
                     {
                         CONCEPT_COLONNE();
                         FLAG_VALIDE_DROITE = false;
@@ -432,6 +435,8 @@ namespace VELVETEC
                         errP.SetError(btnValideDroit, "");
                         pnlDroite.Enabled = false;
                         pnlGauche.Enabled = true;
+                        // CONCEPT_COLONNE remet la zone à NU quand il supprime la carte qui la portait
+                        tg_d2.Ind_Zone = cboZoneD2.SelectedIndex;
                         tg_d2.CopyTo(ref Preced_Droite);
                     }
                     else

@@ -35,6 +35,8 @@ namespace VELVETEC
         protected override void Affiche_infos_Objs(int ID)
         {
             Init = true;
+            // CONCEPT_COLONNE recopie la visibilité des étiquettes : le panneau doit déjà être visible
+            pnlParam.Visible = true;
             ADRESSES_CARTES();
             cboD1.SelectedIndex = (int)Colonne.TYPED1;
             cboD1NBF.SelectedIndex = Colonne.NB_F_D1 - 1;

@@ -668,15 +668,15 @@ namespace VELVETEC
             frmMain.PS.C_Cable_Direct.settings.NbBitsSeconde = cboBitsSecondeCD.Text;
             frmMain.PS.C_Cable_Direct.settings.BitArret = cbobitArretCD.Text;
             frmMain.PS.C_Cable_Direct.settings.BitDonnees = cboBitsDonneesCD.Text;
-            // The index follows item order: 0 Pair gives "0", 1 Impair gives "1", 2 Aucun gives
+            // The index follows item order: 0 Pair gives "e", 1 Impair gives "o", 2 Aucun gives
             // "n". With no selection (-1), the stored parity is left unchanged.
             switch (cboPariteCD.SelectedIndex)
             {
                 case 0:
-                    frmMain.PS.C_Cable_Direct.settings.Parite = "0";
+                    frmMain.PS.C_Cable_Direct.settings.Parite = "e";
                     break;
                 case 1:
-                    frmMain.PS.C_Cable_Direct.settings.Parite = "1";
+                    frmMain.PS.C_Cable_Direct.settings.Parite = "o";
                     break;
                 case 2:
                     frmMain.PS.C_Cable_Direct.settings.Parite = "n";
@@ -705,10 +705,10 @@ namespace VELVETEC
             switch (cboParite.SelectedIndex)
             {
                 case 0:
-                    frmMain.PS.C_MODEM.settings.Parite = "0";
+                    frmMain.PS.C_MODEM.settings.Parite = "e";
                     break;
                 case 1:
-                    frmMain.PS.C_MODEM.settings.Parite = "1";
+                    frmMain.PS.C_MODEM.settings.Parite = "o";
                     break;
                 case 2:
                     frmMain.PS.C_MODEM.settings.Parite = "n";
@@ -757,7 +757,7 @@ namespace VELVETEC
             // Modification des éléments de la liste de parité afin d'adapter cette dernière à la langue choisie
             cboParite.Items.Clear();
             // Keep the order Pair, Impair, Aucun. MAJIHM_Conf and CLASS_TO_IHM map indexes 0, 1
-            // and 2 to "0", "1" and "n".
+            // and 2 to "e", "o" and "n".
             cboParite.Items.Add(frmMain.LocRM.GetString("txtPair"));
             cboParite.Items.Add(frmMain.LocRM.GetString("txtImpair"));
             cboParite.Items.Add(frmMain.LocRM.GetString("txtAucun"));
@@ -810,14 +810,14 @@ namespace VELVETEC
             // typed.
             cboBitsDonneesCD.Text = frmMain.PS.C_Cable_Direct.settings.BitDonnees;
 
-            // Any stored value other than "0", "1" or "n" leaves the list with no selection.
+            // Any stored value other than "e", "o" or "n" leaves the list with no selection.
             switch (frmMain.PS.C_Cable_Direct.settings.Parite)
             {
-                case "0":
+                case "e":
                     cboPariteCD.SelectedIndex = 0;
                     break;
 
-                case "1":
+                case "o":
                     cboPariteCD.SelectedIndex = 1;
                     break;
 
@@ -849,11 +849,11 @@ namespace VELVETEC
             cboBitsDonnees.Text = frmMain.PS.C_MODEM.settings.BitDonnees;
             switch (frmMain.PS.C_MODEM.settings.Parite)
             {
-                case "0":
+                case "e":
                     cboParite.SelectedIndex = 0;
                     break;
 
-                case "1":
+                case "o":
                     cboParite.SelectedIndex = 1;
                     break;
 

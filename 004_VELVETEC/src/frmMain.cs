@@ -198,8 +198,13 @@ namespace VELVETEC
 			// WinForms refuses to add a top-level form to a control, so TopLevel must be cleared
 			// before Controls.Add.
 			frm.TopLevel = false;
+			// A docked form has no owner; under Mono, an owned form left inside pnlDock makes
+			// frmMain's Dispose loop on quit.
+			frm.Owner = null;
 			this.pnlDock.Controls.Add(frm);
 			frm.Dock = DockStyle.Fill;
+			// Mono hides a form when its TopLevel is cleared, so it is shown again once docked.
+			frm.Visible = true;
 		}
 
 		/// <summary>
@@ -1104,9 +1109,9 @@ namespace VELVETEC
 		{
 			this.Text = LocRM.GetString("txtfrmMain");
 			OpenDiag.Title = LocRM.GetString("txtOpenBase");
-			OpenDiag.Filter = LocRM.GetString("txtBaseMirador")+" (*.bir)|*bir";
+			OpenDiag.Filter = LocRM.GetString("txtBaseMirador")+" (*.bir)|*.bir";
 			SvgDiag.Title = LocRM.GetString("txtCreateBase");
-			SvgDiag.Filter = LocRM.GetString("txtBaseMirador")+" (*.bir)|*bir";
+			SvgDiag.Filter = LocRM.GetString("txtBaseMirador")+" (*.bir)|*.bir";
 
 			mnuFichier.Text = LocRM.GetString("txtmnuFichier");
 			mnuNew.Text = LocRM.GetString("txtmnuNew");

@@ -736,15 +736,17 @@ namespace VELVETEC {
 							TreeNode T_Node_Site = new TreeNode(((string)(Rows[k]["IDSITE"])),3,3);
 							T_Type.T_Noeud = TYPE_NOEUD.SITE;
 							T_Node_Site.Tag = T_Type;
-							tvClient.Nodes[i].Nodes.Add(T_Node_Site);
+							// The tree is sorted, so a node's index need not be its row's index: children
+							// go under the node just added.
+							T_Node.Nodes.Add(T_Node_Site);
 							if (DS.Tables[RESEAUX] != null){
 								foreach (DataRow Ligne_Select in DS.Tables[RESEAUX].Select("IDSITE='"+Fonctions.DOUBLE_APOS_FOR_SQL(((string)(Rows[k]["IDSITE"]))) +"' AND IDCLIENT='"+Fonctions.DOUBLE_APOS_FOR_SQL(((string)(Rows[k]["IDCLIENT"]))) +"'","ID ASC")){
 									// Network nodes use image 2, and image 0 when selected.
 									// AJOUT_RESEAU sets the same pair.
-									T_Node_Site = new TreeNode(((string)(Ligne_Select["ID"])),2,0);
+									TreeNode T_Node_Reseau = new TreeNode(((string)(Ligne_Select["ID"])),2,0);
 									T_Type.T_Noeud = TYPE_NOEUD.RESEAU;
-									T_Node_Site.Tag = T_Type;
-									tvClient.Nodes[i].Nodes[k].Nodes.Add(T_Node_Site);
+									T_Node_Reseau.Tag = T_Type;
+									T_Node_Site.Nodes.Add(T_Node_Reseau);
 								}
 							}
 						}
@@ -1026,9 +1028,10 @@ namespace VELVETEC {
 				return;
 			}
 			Com_RS232 = new COM_RS232();
+			// Attente is created before the worker starts, which closes it when done.
+			Attente = new frmAttente(frmMain.LocRM.GetString("txtWaitBeforeTransferts"));
 			Thread Th_PrepareCharge = new System.Threading.Thread(new ThreadStart(PREPARE_CHARGE));
 			Th_PrepareCharge.Start();
-			Attente = new frmAttente(frmMain.LocRM.GetString("txtWaitBeforeTransferts"));
 			Attente.ShowDialog(this);
 			Attente.Dispose();
 			Attente = null;
@@ -1235,6 +1238,7 @@ namespace VELVETEC {
 				// The right-hand side reads DataSource from the old connection before the field is
 				// replaced. The share-deny mode opens the file exclusively, which Jet requires to
 				// change a database password.
+				OleDbConnection Precedente = ConnectDB;
 				ConnectDB = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConnectDB.DataSource + ";Mode=Share Deny Read|Share Deny Write;Jet OLEDB:Database Password="+ Fr.OldPassWord +"");
 				try{
 					ConnectDB.Open();
@@ -1242,6 +1246,8 @@ namespace VELVETEC {
 				catch (OleDbException AccesEx){
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 					System.Windows.Forms.MessageBox.Show(AccesEx.Message);
+					// A wrong old password leaves the window on its working connection.
+					ConnectDB = Precedente;
 					return;
 				}
 				// Jet expects the new password first and then the old one.
@@ -1402,9 +1408,9 @@ namespace VELVETEC {
 			Carte.IDCARTE = 0;
 			Com_RS232.Remonte_Reseau(this);
 			if (Com_RS232.ShowDialog() == DialogResult.OK){
+				Attente = new frmAttente(frmMain.LocRM.GetString("txtmsgAttenteBuiltReseau"));
 				Thread Th_Extract = new System.Threading.Thread(new ThreadStart(EXTRACT_RESEAU_COMPLET));
 				Th_Extract.Start();
-				Attente = new frmAttente(frmMain.LocRM.GetString("txtmsgAttenteBuiltReseau"));
 				Attente.ShowDialog(this);
 				Attente.Dispose();
 				Attente = null;

@@ -281,6 +281,9 @@ namespace VELVETEC
                 // Each queued item must be a byte[] of at least 22 bytes, since indices up to 21
                 // are read. Any other item type throws InvalidCastException.
                 BYTE_TRAME_COM = (byte[])this.Col_Event.Dequeue();
+                // An event from a card with no barrier or column in the database shows neither,
+                // rather than those of the event before it.
+                Row_Bar = null; IDZONE = ""; IDCOLONNE = 0;
 
                 System.DateTime DATA_DATE;
                 try

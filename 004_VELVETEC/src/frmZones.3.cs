@@ -273,11 +273,22 @@ namespace VELVETEC
         protected override void mnuSupprimer_Click(object sender, EventArgs e)
         {
             ZONE zone = new ZONE(base.ConnectDB, base.IDSITE, base.IDRESEAU, base.IDCLIENT);
-            // This assumes an item is selected. The ID taken is the barrier ID from the TAGOBJ,
-            // and it is the value passed to ZONE.DELETE_RECORD.
-            int id = ((TAGOBJ) this.lstObjs.SelectedItems[0].Tag).ID;
-            zone.DELETE_RECORD(id, "", base.IDRESEAU, base.IDCLIENT);
-            this.lstObjs.Items.RemoveAt(this.lstObjs.SelectedItems[0].Index);
+            // This assumes an item is selected. Its TAGOBJ holds a barrier ID: the zone deleted is
+            // that barrier's zone, and its A and B entries both leave the list.
+            BARRIERE barriere = new BARRIERE(base.ConnectDB, base.IDSITE, base.IDRESEAU, base.IDCLIENT);
+            barriere.IDBarriere = ((TAGOBJ) this.lstObjs.SelectedItems[0].Tag).ID;
+            barriere.RECUP_RECORD();
+            zone.IDZONE = barriere.IDZONE;
+            zone.RECUP_RECORD();
+            zone.DELETE_RECORD(zone.IDZONE, "", base.IDRESEAU, base.IDCLIENT);
+            for (int i = this.lstObjs.Items.Count - 1; i >= 0; i--)
+            {
+                int id = ((TAGOBJ) this.lstObjs.Items[i].Tag).ID;
+                if ((id == zone.IDB1) || (id == zone.IDB2))
+                {
+                    this.lstObjs.Items.RemoveAt(i);
+                }
+            }
             this.pnlParam.Visible = false;
             if (this.lstObjs.Items.Count == 0)
             {
@@ -541,9 +552,12 @@ namespace VELVETEC
 
         private void txtLibelle_TextChanged(object sender, EventArgs e)
         {
-            // This keeps the list entry's text in step with the label as it is typed. It needs an
-            // item to be selected.
-            this.lstObjs.SelectedItems[0].Text = ((TAGOBJ) this.lstObjs.SelectedItems[0].Tag).strZone + ": " + this.txtLibelle.Text;
+            // This keeps the list entry's text in step with the label as it is typed. With no item
+            // selected (a right click after a delete shows the first item) there is none to update.
+            if (this.lstObjs.SelectedItems.Count != 0)
+            {
+                this.lstObjs.SelectedItems[0].Text = ((TAGOBJ) this.lstObjs.SelectedItems[0].Tag).strZone + ": " + this.txtLibelle.Text;
+            }
         }
 
         private struct ITEM

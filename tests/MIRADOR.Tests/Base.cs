@@ -37,6 +37,29 @@ namespace MIRADOR.Tests
 		}
 	}
 
+	/// <summary>
+	/// La fenêtre principale du programme, construite une fois (en français, en installateur) pour les tests qui
+	/// ouvrent ses fenêtres filles.
+	/// </summary>
+	public static class Lanceur
+	{
+		private static app::VELVETEC.frmMain Main;
+
+		public static app::VELVETEC.frmMain Principal()
+		{
+			// réglages d'usine en français à chaque appel : les fenêtres principales que le test crée ensuite les lisent
+			app::VELVETEC.frmMain.PS = new app::ParamSoft();
+			app::VELVETEC.frmMain.PS.Langue.Langue = "MIRADOR.fr";
+			app::VELVETEC.frmMain.PS.SVG_Param(System.Windows.Forms.Application.StartupPath + "\\ParamSoft.cfg", app::VELVETEC.frmMain.PS);
+			if (Main == null)
+			{
+				Main = new app::VELVETEC.frmMain();
+				app::VELVETEC.frmMain.IsInstallateur = true;
+			}
+			return Main;
+		}
+	}
+
 	[Xunit.CollectionDefinition("Programme")]
 	public class Programme : Xunit.ICollectionFixture<Installation>
 	{
