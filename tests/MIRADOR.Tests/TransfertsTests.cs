@@ -35,33 +35,24 @@ namespace MIRADOR.Tests
 			Routage.UPDATE_RECORD();
 			Reseaux.Nouveau(Cnx, "Client A", "Site 1", "Vide");
 
-			Lanceur.Principal();
-			frmMain Main = new frmMain();	// la liaison série sur le fil du test, qui pompe ses messages
-			frmMainSite Site = new frmMainSite(Cnx, Main, true);
-			Site.IDCLIENT = "Client A";
-			Site.IDSITE = "Site 1";
-			Site.IDRESEAU = "Reseau 1";
+			frmMainSite Site = LiaisonCarte.Site(Cnx);
 			List<string> Messages = new List<string>();
-			Timer Reponses = RepondOui(Messages);
 			try
 			{
-				Dialogues.Appel(frmMain.Connexion_RS232, "btnConnexion_Click", null, EventArgs.Empty);
-				Assert.True(Attendre(() => frmMain.Connexion_RS232.Connected, 10000));
+				using (new LiaisonCarte(Messages, TYPE_CARTE_COM.AI_UNITAIRE))
+				{
+					Site.mnuParamReseau_Click(null, EventArgs.Empty);
+					Assert.Equal(new string[] { frmMain.LocRM.GetString("txtChargeOKCOMRS232") }, Messages.ToArray());
 
-				Site.mnuParamReseau_Click(null, EventArgs.Empty);
-				Assert.Equal(new string[] { frmMain.LocRM.GetString("txtChargeOKCOMRS232") }, Messages.ToArray());
-
-				Site.IDRESEAU = "Vide";
-				Site.REMONTE_RESEAU();
-				Assert.Equal(frmMain.LocRM.GetString("txtLectureOKCOMRS232"), Messages[Messages.Count - 1]);
-				Assert.False(ACTION_BD.REMONTE_RESEAU);
+					Site.IDRESEAU = "Vide";
+					Site.REMONTE_RESEAU();
+					Assert.Equal(frmMain.LocRM.GetString("txtLectureOKCOMRS232"), Messages[Messages.Count - 1]);
+					Assert.False(ACTION_BD.REMONTE_RESEAU);
+				}
 			}
 			finally
 			{
-				Reponses.Dispose();
 				ACTION_BD.REMONTE_RESEAU = false;
-				Dialogues.Appel(frmMain.Connexion_RS232, "btnDeconnexion_Click", null, EventArgs.Empty);
-				Attendre(() => Dialogues.Champ<Button>(frmMain.Connexion_RS232, "btnConnexion").Enabled, 5000);
 			}
 
 			// Les cartes ne portent pas le nombre de cellules de leurs groupes (NB_CELLULE_G0/G1) : la remontée
@@ -86,7 +77,7 @@ namespace MIRADOR.Tests
 			Site.IDSITE = "Site 1";
 			Site.IDRESEAU = "Sans zone";
 			List<string> Messages = new List<string>();
-			using (RepondOui(Messages))
+			using (LiaisonCarte.RepondOui(Messages))
 			{
 				Site.mnuParamReseau_Click(null, EventArgs.Empty);
 				Assert.Equal(new string[] { frmMain.LocRM.GetString("txtOneZone") }, Messages.ToArray());
@@ -104,49 +95,6 @@ namespace MIRADOR.Tests
 			Assert.Null(Dialogues.Champ<COM_RS232>(Site, "Com_RS232"));
 		}
 
-		/// <summary>
-		/// Ferme par Oui chaque boîte de message, ouverte sur ce fil ou sur un fil de travail (les workers de COM_RS232
-		/// affichent leur résultat depuis leur fil), et en garde le texte.
-		/// </summary>
-		private static Timer RepondOui(List<string> Messages)
-		{
-			List<Form> Vues = new List<Form>();
-			Timer T = new Timer();
-			T.Interval = 50;
-			T.Tick += delegate
-			{
-				Form[] Ouvertes;
-				try
-				{
-					Ouvertes = new Form[Application.OpenForms.Count];
-					((System.Collections.ICollection)Application.OpenForms).CopyTo(Ouvertes, 0);
-				}
-				catch (Exception)
-				{
-					return;		// la liste change sous un autre fil : au prochain tour
-				}
-				foreach (Form f in Ouvertes)
-					if (f != null && f.GetType().Name == "MessageBoxForm" && f.Visible && f.IsHandleCreated && !Vues.Contains(f))
-					{
-						Vues.Add(f);
-						Messages.Add(Dialogues.Champ<string>(f, "msgbox_text"));
-						f.BeginInvoke(new MethodInvoker(delegate { f.DialogResult = DialogResult.Yes; }));
-					}
-			};
-			T.Start();
-			return T;
-		}
-
-		private static bool Attendre(Func<bool> Condition, int Ms)
-		{
-			Stopwatch Chrono = Stopwatch.StartNew();
-			while (!Condition() && Chrono.ElapsedMilliseconds < Ms)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
-			}
-			return Condition();
-		}
 
 		// Les lignes d'une table pour un réseau du client A, sans IDRESEAU (ni le nombre de cellules des cartes), triées.
 		private List<string> Lignes(string Table, string Reseau)

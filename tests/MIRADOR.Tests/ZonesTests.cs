@@ -226,7 +226,7 @@ namespace MIRADOR.Tests
 	/// </summary>
 	internal class LiaisonCarte : IDisposable
 	{
-		private readonly Timer Reponses = new Timer();
+		private readonly Timer Reponses;
 		private readonly byte Type;
 
 		public static frmMainSite Site(app::System.Data.OleDb.OleDbConnection Cnx)
@@ -248,9 +248,37 @@ namespace MIRADOR.Tests
 		{
 			Type = Champ<byte>("TypeCarte");
 			typeof(CarteSimulee).GetField("TypeCarte", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CarteSimulee.Instance, (byte)TypeCarte);
+			Reponses = RepondOui(Messages);
+			// Le panneau a sa fenêtre, comme dans le programme : les réponses de la carte arrivent sur le fil de
+			// l'interface et non sur le fil qui vient d'envoyer la trame.
+			Assert.NotEqual(IntPtr.Zero, frmMain.Connexion_RS232.Handle);
+			Dialogues.Appel(frmMain.Connexion_RS232, "btnConnexion_Click", null, EventArgs.Empty);
+			Assert.True(Attendre(() => frmMain.Connexion_RS232.Connected, 10000));
+		}
+
+		public void Dispose()
+		{
+			Dialogues.Appel(frmMain.Connexion_RS232, "btnDeconnexion_Click", null, EventArgs.Empty);
+			Attendre(() => Dialogues.Champ<Button>(frmMain.Connexion_RS232, "btnConnexion").Enabled, 5000);
+			Reponses.Dispose();
+			typeof(CarteSimulee).GetField("TypeCarte", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CarteSimulee.Instance, Type);
+		}
+
+		public static bool Attendre(Func<bool> Condition, int Ms)
+		{
+			return LiaisonTests.Attendre(Condition, Ms);
+		}
+
+		/// <summary>
+		/// Ferme par Oui chaque boîte de message, ouverte sur ce fil ou sur un fil de travail (les workers de COM_RS232
+		/// affichent leur résultat depuis leur fil), et en garde le texte.
+		/// </summary>
+		public static Timer RepondOui(List<string> Messages)
+		{
 			List<Form> Vues = new List<Form>();
-			Reponses.Interval = 50;
-			Reponses.Tick += delegate
+			Timer T = new Timer();
+			T.Interval = 50;
+			T.Tick += delegate
 			{
 				Form[] Ouvertes = new Form[Application.OpenForms.Count];
 				try
@@ -269,32 +297,8 @@ namespace MIRADOR.Tests
 						f.BeginInvoke(new MethodInvoker(delegate { f.DialogResult = DialogResult.Yes; }));
 					}
 			};
-			Reponses.Start();
-			// Le panneau a sa fenêtre, comme dans le programme : les réponses de la carte arrivent sur le fil de
-			// l'interface et non sur le fil qui vient d'envoyer la trame.
-			Assert.NotEqual(IntPtr.Zero, frmMain.Connexion_RS232.Handle);
-			Dialogues.Appel(frmMain.Connexion_RS232, "btnConnexion_Click", null, EventArgs.Empty);
-			Assert.True(Attendre(() => frmMain.Connexion_RS232.Connected, 10000));
-		}
-
-		public void Dispose()
-		{
-			Dialogues.Appel(frmMain.Connexion_RS232, "btnDeconnexion_Click", null, EventArgs.Empty);
-			Attendre(() => Dialogues.Champ<Button>(frmMain.Connexion_RS232, "btnConnexion").Enabled, 5000);
-			Reponses.Dispose();
-			typeof(CarteSimulee).GetField("TypeCarte", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CarteSimulee.Instance, Type);
-		}
-
-		// Fait tourner la boucle de messages jusqu'à la condition ou au délai.
-		public static bool Attendre(Func<bool> Condition, int Ms)
-		{
-			Stopwatch Chrono = Stopwatch.StartNew();
-			while (!Condition() && Chrono.ElapsedMilliseconds < Ms)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
-			}
-			return Condition();
+			T.Start();
+			return T;
 		}
 	}
 }
