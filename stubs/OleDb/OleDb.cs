@@ -59,6 +59,9 @@ namespace System.Data.OleDb
 				Connexion.Close();
 				throw new OleDbException("Not a valid password.", OleDbException.DB_SEC_E_AUTH_FAILED);
 			}
+			// The relationships of ref.sql cascade renames and deletes, as Jet's do.
+			using (SqliteCommand Pragma = new SqliteCommand("PRAGMA foreign_keys = ON", Connexion))
+				Pragma.ExecuteNonQuery();
 			Sqlite = Connexion;
 		}
 

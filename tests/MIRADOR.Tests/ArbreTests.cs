@@ -161,7 +161,7 @@ namespace MIRADOR.Tests
 		[Fact]
 		public void RenommerChangeLaLigneEtRefuseUnNomPrisOuVide()
 		{
-			Creer("Dupont", "Lyon", "Nord");
+			Reseaux.Nouveau(Cnx, "Dupont", "Lyon", "Nord");
 			new RESEAU(Cnx, "Lyon", "Sud", "Dupont").CREATE_RECORD();
 			frmMainSite Site = Ouvrir();
 			TreeNode Nord = Noeud(Site, "Dupont", "Lyon", "Nord");
@@ -183,13 +183,15 @@ namespace MIRADOR.Tests
 			Nord.EndEdit(false);
 			Assert.Equal("Est", Nord.Text);
 			Assert.Equal(new string[] { "Est", "Sud" }, Valeurs("SELECT ID FROM RESEAUX ORDER BY ID"));
+			// les lignes du réseau suivent son nom
+			Assert.Equal(new string[] { "Est" }, Valeurs("SELECT DISTINCT IDRESEAU FROM ALARMES_CARTES_SYNTHESE"));
 			Fermer(Site);
 		}
 
 		[Fact]
 		public void SupprimerRetireLeNoeudEtSesLignesApresConfirmation()
 		{
-			Creer("Dupont", "Lyon", "Nord");
+			Reseaux.Nouveau(Cnx, "Dupont", "Lyon", "Nord");
 			new RESEAU(Cnx, "Lyon", "Sud", "Dupont").CREATE_RECORD();
 			frmMainSite Site = Ouvrir();
 			Site.tvClient.SelectedNode = Noeud(Site, "Dupont", "Lyon", "Nord");
@@ -203,12 +205,15 @@ namespace MIRADOR.Tests
 			Assert.EndsWith(frmMain.LocRM.GetString("txtMsgDelReseau"), Dialogues.Vues.Last());
 			Assert.Equal(new string[] { "Dupont/Lyon/Sud" }, Feuilles(Site.tvClient.Nodes).ToArray());
 			Assert.Equal(new string[] { "Sud" }, Valeurs("SELECT ID FROM RESEAUX"));
+			Assert.Empty(Valeurs("SELECT IDRESEAU FROM CARTES_SYNTHESE"));
 
 			Site.tvClient.SelectedNode = Noeud(Site, "Dupont");
 			Dialogues.Repondre(DialogResult.Yes);
 			Dialogues.Appel(Main, "mnuSup_Click", null, EventArgs.Empty);
 			Assert.Empty(Site.tvClient.Nodes);
 			Assert.Empty(Valeurs("SELECT IDCLIENT FROM CLIENTS"));
+			Assert.Empty(Valeurs("SELECT IDSITE FROM SITES"));
+			Assert.Empty(Valeurs("SELECT ID FROM RESEAUX"));
 			Fermer(Site);
 		}
 
