@@ -435,7 +435,7 @@ namespace VELVETEC
 
 						case E_ADR.E_RESET:
 							this.Text	= strtxtCOMRS232ResetCarte;
-							prgB.Value = 100;
+							Progression(100);
 							frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.RESET_GENERALE());
 							Status	= E_ADR.E_OK;
 							break;
