@@ -349,6 +349,7 @@ namespace LORDATOR
             // the database as it is.
             if (ACTION_BD.REMONTE_RESEAU == true) //Permet l'economie de ressource en acces BD si l'on revient du reseau.
             {
+                byte PUISSANCE_EMISSION = this.PUISSANCE_EMISSION;
                 this.RECUP_RECORD();
                
                 this.PUISSANCE_EMISSION = PUISSANCE_EMISSION; //On sauvegarde les données remontées par le réseau.

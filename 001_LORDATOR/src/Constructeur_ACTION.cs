@@ -294,7 +294,7 @@ namespace LORDATOR
 
       public short RENAME(string NewName)
       {
-        // Only the network row is renamed; BARRIERES rows keep the old IDRESEAU value.
+        // Only the network row is renamed; the base's cascading relationships carry the new IDRESEAU to its rows.
         string[] p = {"UPDATE " + NameTable + " SET ID='" + Fonctions.DOUBLE_APOS_FOR_SQL(NewName) 
                      + "' WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) 
                      +"' AND IDSITE='" +Fonctions.DOUBLE_APOS_FOR_SQL(Site) 
@@ -400,7 +400,7 @@ namespace LORDATOR
      }
     public short RENAME(string NewName)
     {
-      // Only the site row is renamed; rows in other tables keep the old IDSITE.
+      // Only the site row is renamed; the base's cascading relationships carry the new IDSITE to its rows.
       string[] p = {"UPDATE " + NameTable + " SET IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(NewName) 
                   + "' WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) 
                    +"' AND IDSITE='" +Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'"}; 
@@ -419,8 +419,8 @@ namespace LORDATOR
     }
     protected override string[] SQL_DELETE(int ID)
     {
-			// Deletes every barrier of the site across all its networks; RESEAUX rows of the site
-			// are not deleted here.
+			// Deletes every barrier of the site across all its networks; its RESEAUX rows go with
+			// the SITES row through the base's cascading relationships.
 			string[] SQL = { "DELETE * FROM BARRIERES WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'",
 											 "DELETE * FROM SITES WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'"};
       return SQL;
@@ -475,8 +475,8 @@ namespace LORDATOR
        
 		protected override string[] SQL_DELETE(int ID)
 		{
-			// Deletes every barrier of the client; its SITES and RESEAUX rows are not deleted
-			// here.
+			// Deletes every barrier of the client; its SITES and RESEAUX rows go with the CLIENTS
+			// row through the base's cascading relationships.
 			string[] SQL = { "DELETE * FROM BARRIERES WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "'",
 											 "DELETE * FROM CLIENTS WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) +"'"};
  
@@ -507,7 +507,7 @@ namespace LORDATOR
 
       public short RENAME(string NewName)
       {
-        // Only the CLIENTS row changes; dependent tables keep the old IDCLIENT.
+        // Only the CLIENTS row is renamed; the base's cascading relationships carry the new IDCLIENT to its rows.
         string[] p = {"UPDATE " + NameTable + " SET IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(NewName) + "' WHERE IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "'"}; 
         
         try

@@ -1696,22 +1696,15 @@ namespace VELVETEC
 		}
 
 		/// <summary>
-		/// Progress set by the Charge, Remonte and network addressing workers. The bar is set on the
-		/// UI thread, and only when its value changes: a control repainted while a worker invalidates
-		/// it throws on the UI thread under Mono, and that unhandled exception ends the application.
+		/// Progress set by the Charge, Remonte and addressing workers. The bar is set on the UI thread:
+		/// a control repainted while a worker invalidates it throws on the UI thread under Mono. The
+		/// workers start before ShowDialog creates the window, so progress comes in only once it exists.
 		/// </summary>
 		private void Progression(int Valeur)
 		{
-			if (Valeur == Progres || !IsHandleCreated)
-				return;
-			Progres = Valeur;
-			BeginInvoke(new MethodInvoker(delegate
-			{
-				if (!prgB.IsDisposed && Valeur >= prgB.Minimum && Valeur <= prgB.Maximum)
-					prgB.Value = Valeur;
-			}));
+			if (IsHandleCreated)
+				BeginInvoke(new MethodInvoker(delegate { prgB.Value = Valeur; }));
 		}
-		private int Progres = -1;
 		private void MAJ_RES_LOC()
 		{
 			strtxtPbCOMRS232		= frmMain.LocRM.GetString("txtPbCOMRS232");

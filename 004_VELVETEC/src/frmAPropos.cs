@@ -22,9 +22,9 @@ namespace VELVETEC
 		public frmAPropos()
 		{
 			InitializeComponent();
-			this.Text = "A propos de " + Application.ProductName;
+			this.Text = frmMain.LocRM.GetString("txtmnuAPropos") + " " + Application.ProductName;
 			lblProduit.Text = Application.ProductName;
-			lblVersion.Text = "Version " + Application.ProductVersion;
+			lblVersion.Text = frmMain.LocRM.GetString("txtlblVersion") + " " + Application.ProductVersion;
 			lblSociete.Text = Application.CompanyName;
 			btnOk.Text = frmMain.LocRM.GetString("txtOk");
 		}

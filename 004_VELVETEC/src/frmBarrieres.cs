@@ -140,6 +140,8 @@ namespace VELVETEC
 
 			frmMain.Connexion_RS232.Connexion_OK+=new frmConnexionLocale.CONNEXION_OK(ConnexionRS232_OPEN);
 			frmMain.Connexion_RS232.Connexion_Closed+=new frmConnexionLocale.CONNEXION_CLOSED(ConnexionRS232_CLOSED);
+			if (frmMain.Connexion_RS232.Connected) ConnexionRS232_OPEN(frmMain.Connexion_RS232.Type_Carte,frmMain.Connexion_RS232.ID_Carte);
+			else ConnexionRS232_CLOSED();
 			
 			// Only the VELVETEC user may change the fog delta and fog period.
 			if (frmMain.USER!="VELVETEC")

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 namespace VELVETEC
 {
 	/// <summary>
-	/// Changement d'un mot de passe (base ou application) : l'ancien, puis le nouveau saisi deux
-	/// fois. OK n'est rendu que si les deux saisies du nouveau sont identiques ; l'appelant
+	/// Changement d'un mot de passe (base ou application) : l'ancien, puis le nouveau ; l'appelant
 	/// vérifie l'ancien.
 	/// </summary>
 	public class frmChangePassWord : System.Windows.Forms.Form
@@ -16,8 +15,6 @@ namespace VELVETEC
 		private System.Windows.Forms.TextBox txtOldPassWord;
 		private System.Windows.Forms.Label lblNewPassWord;
 		private System.Windows.Forms.TextBox txtNewPassWord;
-		private System.Windows.Forms.Label lblConfirmation;
-		private System.Windows.Forms.TextBox txtConfirmation;
 		private System.Windows.Forms.Button btnOk;
 		private System.Windows.Forms.Button btnAnnuler;
 		/// <summary>
@@ -28,6 +25,9 @@ namespace VELVETEC
 		public frmChangePassWord()
 		{
 			InitializeComponent();
+			this.Text = frmMain.LocRM.GetString("txtmnuChangePassWord");
+			lblOldPassWord.Text = frmMain.LocRM.GetString("txtlblAncienPW");
+			lblNewPassWord.Text = frmMain.LocRM.GetString("txtlblNouveauPW");
 			btnOk.Text = frmMain.LocRM.GetString("txtOk");
 			btnAnnuler.Text = frmMain.LocRM.GetString("txtAnnuler");
 		}
@@ -40,18 +40,6 @@ namespace VELVETEC
 		public string NewPassWord
 		{
 			get { return txtNewPassWord.Text; }
-		}
-
-		private void btnOk_Click(object sender, System.EventArgs e)
-		{
-			if (txtNewPassWord.Text != txtConfirmation.Text)
-			{
-				MessageBox.Show(this, "Les deux saisies du nouveau mot de passe sont différentes.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-				txtConfirmation.Text = "";
-				txtConfirmation.Focus();
-				return;
-			}
-			DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>
@@ -76,8 +64,6 @@ namespace VELVETEC
 			this.txtOldPassWord = new System.Windows.Forms.TextBox();
 			this.lblNewPassWord = new System.Windows.Forms.Label();
 			this.txtNewPassWord = new System.Windows.Forms.TextBox();
-			this.lblConfirmation = new System.Windows.Forms.Label();
-			this.txtConfirmation = new System.Windows.Forms.TextBox();
 			this.btnOk = new System.Windows.Forms.Button();
 			this.btnAnnuler = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -88,7 +74,6 @@ namespace VELVETEC
 			this.lblOldPassWord.Name = "lblOldPassWord";
 			this.lblOldPassWord.Size = new System.Drawing.Size(144, 16);
 			this.lblOldPassWord.TabIndex = 0;
-			this.lblOldPassWord.Text = "Ancien mot de passe :";
 			// 
 			// txtOldPassWord
 			// 
@@ -104,7 +89,6 @@ namespace VELVETEC
 			this.lblNewPassWord.Name = "lblNewPassWord";
 			this.lblNewPassWord.Size = new System.Drawing.Size(144, 16);
 			this.lblNewPassWord.TabIndex = 2;
-			this.lblNewPassWord.Text = "Nouveau mot de passe :";
 			// 
 			// txtNewPassWord
 			// 
@@ -114,49 +98,31 @@ namespace VELVETEC
 			this.txtNewPassWord.Size = new System.Drawing.Size(160, 20);
 			this.txtNewPassWord.TabIndex = 3;
 			// 
-			// lblConfirmation
-			// 
-			this.lblConfirmation.Location = new System.Drawing.Point(8, 74);
-			this.lblConfirmation.Name = "lblConfirmation";
-			this.lblConfirmation.Size = new System.Drawing.Size(144, 16);
-			this.lblConfirmation.TabIndex = 4;
-			this.lblConfirmation.Text = "Confirmation :";
-			// 
-			// txtConfirmation
-			// 
-			this.txtConfirmation.Location = new System.Drawing.Point(152, 72);
-			this.txtConfirmation.Name = "txtConfirmation";
-			this.txtConfirmation.PasswordChar = '*';
-			this.txtConfirmation.Size = new System.Drawing.Size(160, 20);
-			this.txtConfirmation.TabIndex = 5;
-			// 
 			// btnOk
 			// 
 			this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btnOk.Location = new System.Drawing.Point(152, 108);
+			this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btnOk.Location = new System.Drawing.Point(152, 80);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 25);
-			this.btnOk.TabIndex = 6;
-			this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+			this.btnOk.TabIndex = 4;
 			// 
 			// btnAnnuler
 			// 
 			this.btnAnnuler.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btnAnnuler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnAnnuler.Location = new System.Drawing.Point(237, 108);
+			this.btnAnnuler.Location = new System.Drawing.Point(237, 80);
 			this.btnAnnuler.Name = "btnAnnuler";
 			this.btnAnnuler.Size = new System.Drawing.Size(75, 25);
-			this.btnAnnuler.TabIndex = 7;
+			this.btnAnnuler.TabIndex = 5;
 			// 
 			// frmChangePassWord
 			// 
 			this.AcceptButton = this.btnOk;
 			this.CancelButton = this.btnAnnuler;
-			this.ClientSize = new System.Drawing.Size(320, 142);
+			this.ClientSize = new System.Drawing.Size(320, 114);
 			this.Controls.Add(this.btnAnnuler);
 			this.Controls.Add(this.btnOk);
-			this.Controls.Add(this.txtConfirmation);
-			this.Controls.Add(this.lblConfirmation);
 			this.Controls.Add(this.txtNewPassWord);
 			this.Controls.Add(this.lblNewPassWord);
 			this.Controls.Add(this.txtOldPassWord);
@@ -166,7 +132,6 @@ namespace VELVETEC
 			this.MinimizeBox = false;
 			this.Name = "frmChangePassWord";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Changement de mot de passe";
 			this.ResumeLayout(false);
 		}
 		#endregion

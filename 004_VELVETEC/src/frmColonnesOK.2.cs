@@ -1065,8 +1065,7 @@ namespace VELVETEC
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
 			this.toolTip.SetToolTip(this, resources.GetString("$this.ToolTip"));
-			// Shown, pas Load : CONCEPT_COLONNE recopie la visibilité des étiquettes, fausse tant que la fiche est cachée
-			this.Shown += new System.EventHandler(this.frmColonnesOK_Load);
+			this.Load += new System.EventHandler(this.frmColonnesOK_Load);
 			this.Activated += new System.EventHandler(this.frmColonnesOK_Activated);
 			this.Deactivate += new System.EventHandler(this.frmColonnesOK_Deactivate);
 			this.pnlParam.ResumeLayout(false);

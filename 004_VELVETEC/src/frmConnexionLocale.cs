@@ -336,7 +336,7 @@ namespace VELVETEC
 			this.lblIDCarte.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
 			this.lblIDCarte.Location = new System.Drawing.Point(5, 120);
 			this.lblIDCarte.Name = "lblIDCarte";
-			this.lblIDCarte.Size = new System.Drawing.Size(30, 16);
+			this.lblIDCarte.Size = new System.Drawing.Size(30, 15);
 			this.lblIDCarte.TabIndex = 14;
 			this.lblIDCarte.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
@@ -348,7 +348,7 @@ namespace VELVETEC
 			this.lblTypeCarte.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
 			this.lblTypeCarte.Location = new System.Drawing.Point(5, 70);
 			this.lblTypeCarte.Name = "lblTypeCarte";
-			this.lblTypeCarte.Size = new System.Drawing.Size(120, 16);
+			this.lblTypeCarte.Size = new System.Drawing.Size(120, 15);
 			this.lblTypeCarte.TabIndex = 13;
 			this.lblTypeCarte.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 

@@ -71,6 +71,8 @@ namespace VELVETEC
 		private void frmFildelEau_Closed(object sender, System.EventArgs e)
 		{
 			frmMain.Connexion_RS232.Trame_RX -= new frmConnexionLocale.TRAME_RX(Connexion_RS232_Trame_RX);
+			if (frmMain.Connexion_RS232.Connected)
+				frmMain.Connexion_RS232.Send_Trame(FCT_TRAME.TRAME_ALARMES_FIL_EAU(false).TRAME_WRITE);
 			if (frmMain.Fil == this)
 				frmMain.Fil = null;
 		}

@@ -21,6 +21,7 @@ namespace VELVETEC
 		{
 			InitializeComponent();
 			this.Text = frmMain.LocRM.GetString("txtfrmConnectLocale");
+			lblMessage.Text = frmMain.LocRM.GetString("txtlblMsgConnexionLocale");
 		}
 
 		public new void Show()
@@ -66,7 +67,6 @@ namespace VELVETEC
 			this.lblMessage.Name = "lblMessage";
 			this.lblMessage.Size = new System.Drawing.Size(288, 48);
 			this.lblMessage.TabIndex = 0;
-			this.lblMessage.Text = "Appuyez sur le bouton de la carte pour établir la connexion locale.";
 			this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// frmMessage

@@ -22,6 +22,8 @@ namespace VELVETEC
 		public frmPassWord()
 		{
 			InitializeComponent();
+			this.Text = frmMain.LocRM.GetString("txtfrmWrongPW");
+			lblPassWord.Text = frmMain.LocRM.GetString("txtfrmWrongPW");
 			btnOk.Text = frmMain.LocRM.GetString("txtOk");
 			btnAnnuler.Text = frmMain.LocRM.GetString("txtAnnuler");
 		}
@@ -61,7 +63,6 @@ namespace VELVETEC
 			this.lblPassWord.Name = "lblPassWord";
 			this.lblPassWord.Size = new System.Drawing.Size(104, 16);
 			this.lblPassWord.TabIndex = 0;
-			this.lblPassWord.Text = "Mot de passe :";
 			// 
 			// txtPassWord
 			// 
@@ -103,7 +104,6 @@ namespace VELVETEC
 			this.MinimizeBox = false;
 			this.Name = "frmPassWord";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Mot de passe de la base";
 			this.ResumeLayout(false);
 		}
 		#endregion

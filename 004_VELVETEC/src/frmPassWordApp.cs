@@ -26,6 +26,11 @@ namespace VELVETEC
 		public frmPassWordApp()
 		{
 			InitializeComponent();
+			this.Text = frmMain.LocRM.GetString("txtfrmPassWordApp");
+			grpProfil.Text = frmMain.LocRM.GetString("txtgrpProfil");
+			rdUtilisateur.Text = frmMain.LocRM.GetString("txtmnuChangeAppPWDLambda");
+			rdInstallateur.Text = frmMain.LocRM.GetString("txtmnuChangeAppPWDInst");
+			lblPassWord.Text = frmMain.LocRM.GetString("txtfrmWrongPW");
 			btnOk.Text = frmMain.LocRM.GetString("txtOk");
 			btnAnnuler.Text = frmMain.LocRM.GetString("txtAnnuler");
 		}
@@ -77,7 +82,6 @@ namespace VELVETEC
 			this.grpProfil.Size = new System.Drawing.Size(264, 48);
 			this.grpProfil.TabIndex = 2;
 			this.grpProfil.TabStop = false;
-			this.grpProfil.Text = "Profil";
 			// 
 			// rdUtilisateur
 			// 
@@ -87,7 +91,6 @@ namespace VELVETEC
 			this.rdUtilisateur.Size = new System.Drawing.Size(104, 20);
 			this.rdUtilisateur.TabIndex = 0;
 			this.rdUtilisateur.TabStop = true;
-			this.rdUtilisateur.Text = "Utilisateur";
 			// 
 			// rdInstallateur
 			// 
@@ -95,7 +98,6 @@ namespace VELVETEC
 			this.rdInstallateur.Name = "rdInstallateur";
 			this.rdInstallateur.Size = new System.Drawing.Size(112, 20);
 			this.rdInstallateur.TabIndex = 1;
-			this.rdInstallateur.Text = "Installateur";
 			// 
 			// lblPassWord
 			// 
@@ -103,7 +105,6 @@ namespace VELVETEC
 			this.lblPassWord.Name = "lblPassWord";
 			this.lblPassWord.Size = new System.Drawing.Size(104, 16);
 			this.lblPassWord.TabIndex = 0;
-			this.lblPassWord.Text = "Mot de passe :";
 			// 
 			// txtPassWord
 			// 
@@ -146,7 +147,6 @@ namespace VELVETEC
 			this.MinimizeBox = false;
 			this.Name = "frmPassWordApp";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Identification";
 			this.grpProfil.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}

@@ -21,7 +21,7 @@ namespace VELVETEC
 			btnOk = new Button();
 			btnAnnuler = new Button();
 			DS = new DataSet();
-			btnOk.Text = "Ok";
+			btnOk.Text = frmMain.LocRM.GetString("txtOk");
 			btnAnnuler.Text = frmMain.LocRM.GetString("txtAnnuler");
 			Controls.Add(btnOk);
 			Controls.Add(btnAnnuler);

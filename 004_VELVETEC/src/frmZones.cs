@@ -126,6 +126,8 @@ namespace VELVETEC
             // Conection au port RS232
             frmMain.Connexion_RS232.Connexion_OK += new frmConnexionLocale.CONNEXION_OK(this.ConnexionRS232_OPEN);
             frmMain.Connexion_RS232.Connexion_Closed += new frmConnexionLocale.CONNEXION_CLOSED(this.ConnexionRS232_CLOSED);
+            if (frmMain.Connexion_RS232.Connected) this.ConnexionRS232_OPEN(frmMain.Connexion_RS232.Type_Carte, frmMain.Connexion_RS232.ID_Carte);
+            else this.ConnexionRS232_CLOSED();
 
             // Every editing and transfer group follows the installer flag, so a non-installer can
             // view zone settings but cannot change them or send them to the barriers.

@@ -116,6 +116,10 @@ namespace MIRADOR.Tests
 			{
 				using (CartesSyntheseTests.Locale(Messages, TYPE_CARTE_COM.RDSDEL))
 				{
+					// l'éditeur des cartes de synthèse ouvert sur cette carte de réception ne lui envoie rien
+					frmCartesSynthese S = new frmCartesSynthese(Cnx, "Reseau 1", "Site 1", "Client A", Lanceur.Principal(), Site);
+					Assert.False(Dialogues.Champ<Button>(S, "btnChargeparam").Enabled || Dialogues.Champ<Button>(S, "btnAddressage").Enabled);
+					S.Dispose();
 					Dialogues.Appel(Proprietes(F), "btnAdressage_Click", null, EventArgs.Empty);
 					Assert.Equal(602, LiaisonCarte.Champ<int>("Adresse"));
 					Assert.Equal("602", Dialogues.Champ<Label>(frmMain.Connexion_RS232, "lblIDCarte").Text);

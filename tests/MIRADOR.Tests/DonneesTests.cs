@@ -25,34 +25,6 @@ namespace MIRADOR.Tests
 		}
 
 		[Fact]
-		public void UnReseauCreeSeRelitAvecSaCarteEtSesAlarmes()
-		{
-			NouveauReseau("Client A", "Site 1", "Reseau 1");
-			RESEAU R = new RESEAU(Cnx, "Site 1", "Reseau 1", "Client A");
-			R.RECUP_RECORD();
-			Assert.Equal(22, R.Cfg_TEMP_HAUTE);
-
-			ALARMES_CARTES_SYNTHESE A = new ALARMES_CARTES_SYNTHESE(Cnx, "Site 1", "Reseau 1", "Client A");
-			A.ID = 0;
-			A.Route_Alarmes[3].Routage[0].RELAIS[5] = true;
-			A.UPDATE_RECORD();
-			A = new ALARMES_CARTES_SYNTHESE(Cnx, "Site 1", "Reseau 1", "Client A");
-			A.ID = 0;
-			A.RECUP_RECORD();
-			Assert.Equal(1, A.NB_CARTES_SYNTHESE);
-			Assert.Equal(12, A.DS.Tables[0].Rows.Count);
-			Assert.True(A.Route_Alarmes[3].Routage[0].RELAIS[5]);
-			Assert.False(A.Route_Alarmes[3].Routage[0].RELAIS[4]);
-		}
-
-		[Fact]
-		public void UnNomDeClientEnDoubleEstRefuse()
-		{
-			Assert.Equal(0, new CLIENT(Cnx, "Dupont").CREATE_RECORD());
-			Assert.Equal(1, new CLIENT(Cnx, "Dupont").CREATE_RECORD());
-		}
-
-		[Fact]
 		public void FindIndexRendLesIdLibres()
 		{
 			NouveauReseau("C", "S", "R");

@@ -85,14 +85,13 @@ namespace MIRADOR.Tests
 			});
 		}
 
-		// frmChangePassWord : l'ancien, le nouveau deux fois, Valider
+		// frmChangePassWord : l'ancien, le nouveau, Valider
 		private static void RepondreChangement(string Ancien, string Nouveau)
 		{
 			Dialogues.Repondre(f =>
 			{
 				Dialogues.Champ<TextBox>(f, "txtOldPassWord").Text = Ancien;
 				Dialogues.Champ<TextBox>(f, "txtNewPassWord").Text = Nouveau;
-				Dialogues.Champ<TextBox>(f, "txtConfirmation").Text = Nouveau;
 				Dialogues.Champ<Button>(f, "btnOk").PerformClick();
 			});
 		}
@@ -149,7 +148,6 @@ namespace MIRADOR.Tests
 			Dialogues.Repondre(f =>
 			{
 				Dialogues.Champ<TextBox>(f, "txtPassWord").Text = "n1";
-				Dialogues.Champ<TextBox>(f, "txtConfirmation").Text = "n1";
 				Dialogues.Champ<Button>(f, "btnOk").PerformClick();
 			});
 			Dialogues.Appel(Main, "mnuNew_Click", null, EventArgs.Empty);

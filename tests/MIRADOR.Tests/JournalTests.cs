@@ -60,8 +60,9 @@ namespace MIRADOR.Tests
 					foreach (ListViewItem Ligne in Liste.Items)
 						Assert.InRange(DateTime.Parse(Ligne.Text), Debut.AddSeconds(-1), Debut.AddSeconds(5));
 
-					// fermé, le journal n'écoute plus la liaison
+					// fermé, le journal n'écoute plus la liaison et la carte ne renvoie plus ses alarmes
 					Fil.Close();
+					Assert.True(LiaisonCarte.Attendre(() => !LiaisonCarte.Champ<bool>("RenvoiAlarmes"), 2000));
 					Assert.Null(frmMain.Fil);
 					Delegate Ecoute = Dialogues.Champ<Delegate>(frmMain.Connexion_RS232, "onTrame_RX");
 					Assert.True(Ecoute == null || Array.TrueForAll(Ecoute.GetInvocationList(), d => d.Target != Fil));

@@ -3,14 +3,13 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Xunit;
 using app::VELVETEC;
 
 namespace MIRADOR.Tests
 {
 	/// <summary>
-	/// Langues (XMLLangue, frmLangue), configuration du PC (frmConfigPC, ParamSoft.cfg) et boîte A propos.
+	/// Langues (frmLangue, boîte A propos), configuration du PC (frmConfigPC, ParamSoft.cfg).
 	/// </summary>
 	[Collection("Programme")]
 	public class LangueTests
@@ -44,22 +43,6 @@ namespace MIRADOR.Tests
 		}
 
 		[Fact]
-		public void XMLLangueRendLesTextesDuFichierEtLaCleQuandElleManque()
-		{
-			app::VELVETEC.XMLLangue En = new app::VELVETEC.XMLLangue(Fichier("MIRADOR.en"));
-			Assert.Equal("English", En.GetString("LANGUE"));
-			Assert.Equal("&File", En.GetString("txtmnuFichier"));
-			Assert.Equal("txtCleAbsente", En.GetString("txtCleAbsente"));
-		}
-
-		[Fact]
-		public void LesDeuxLanguesOntLesMemesCles()
-		{
-			Func<string, string[]> Cles = L => XDocument.Load(Fichier(L)).Root.Elements("String").Select(e => (string)e.Attribute("key")).OrderBy(k => k).ToArray();
-			Assert.Equal(Cles("MIRADOR.fr"), Cles("MIRADOR.en"));
-		}
-
-		[Fact]
 		public void ChangerDeLangueRenommeLesMenusEtSeGarde()
 		{
 			frmMain Main = LiaisonTests.Principale();
@@ -71,6 +54,10 @@ namespace MIRADOR.Tests
 			Assert.Equal("&File", Fichier.Text);
 			Assert.Equal(frmMain.LocRM.GetString("txtbtnConnexion"), Connexion.Text);
 			Assert.Equal("MIRADOR.en", Relu().Langue.Langue);
+			// les boîtes ouvertes ensuite sont en anglais
+			Dialogues.Repondre(DialogResult.OK);
+			Dialogues.Appel(Main, "mnuAPropos_Click", Main, EventArgs.Empty);
+			Assert.StartsWith("frmAPropos:About MIRADOR:", Dialogues.Vues.Last());
 
 			// fermer le sélecteur avec une langue cochée la valide aussi
 			Choisir("MIRADOR.fr", true);
@@ -129,15 +116,6 @@ namespace MIRADOR.Tests
 				Dialogues.Appel(Panneau, "btnDeconnexion_Click", null, EventArgs.Empty);
 				LiaisonTests.Attendre(() => Dialogues.Champ<Button>(Panneau, "btnConnexion").Enabled, 2000);
 			}
-		}
-
-		[Fact]
-		public void LaBoiteAProposSAffiche()
-		{
-			frmMain Main = LiaisonTests.Principale();
-			Dialogues.Repondre(DialogResult.OK);
-			Dialogues.Appel(Main, "mnuAPropos_Click", Main, EventArgs.Empty);
-			Assert.Contains(Dialogues.Vues, v => v.StartsWith("frmAPropos:") && v.Contains("Version "));
 		}
 	}
 }

@@ -27,6 +27,7 @@ namespace MIRADOR.Tests
 			Bar.IDBarriere = 1;
 			Bar.RECUP_RECORD();
 			Bar.Libelle = "Portail nord";
+			Bar.PUISSANCE_EMISSION = 2;
 			Bar.UPDATE_RECORD();
 			ALARMES Routage = new ALARMES_CARTES_EMISSION(Cnx, "Site 1", "Reseau 1", "Client A");
 			Routage.ID = 1;

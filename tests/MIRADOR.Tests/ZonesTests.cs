@@ -77,6 +77,7 @@ namespace MIRADOR.Tests
 		public void LesParametresDUneBarriereRestentEnChangeantDeBarriereEtEnRouvrant()
 		{
 			frmZones Z = Zones();
+			Assert.False(Dialogues.Champ<Button>(Z, "btnChargeparam").Enabled);
 			Dialogues.Champ<TextBox>(Z, "txtLibelle").Text = "Portail nord";
 			Combo(Z, "cboDistance", "2");
 			Combo(Z, "cboTimeSlot", "1");
@@ -92,6 +93,7 @@ namespace MIRADOR.Tests
 			// la même barrière ouverte depuis les colonnes (zone 1, côté A), modifiée puis fermée par son bouton
 			frmBarrieres B = new frmBarrieres(Cnx, "Reseau 1", "Site 1", "Client A", 1, true, Site);
 			B.Show();
+			Assert.False(Dialogues.Champ<Button>(B, "btnChargeparam").Enabled);
 			Assert.Equal(new string[] { "Portail nord", "2", "1", "150" },
 				new string[] { Texte(B, "txtLibelle"), Texte(B, "cboDistance"), Texte(B, "cboTimeSlot"), Texte(B, "cboTd") });
 			Assert.True(Dialogues.Champ<CheckedListBox>(B, "chkLstDisForce").GetItemChecked(2));
@@ -160,7 +162,7 @@ namespace MIRADOR.Tests
 		[Fact]
 		public void LAlignementMontreLesNiveauxQueLaCarteEnvoie()
 		{
-			frmZones Z = Zones();
+			frmZones Z = null;
 			List<int[]> Alignement = LiaisonCarte.Champ<List<int[]>>("Alignement");
 			// faisceaux 0 et 1 de la carte d'émission 400, faisceau 0 de la carte 402 (zone 2)
 			Alignement.AddRange(new int[][] { new int[] { 400, 0, 30 }, new int[] { 400, 1, 45 }, new int[] { 402, 0, 10 } });
@@ -168,6 +170,7 @@ namespace MIRADOR.Tests
 			{
 				using (new LiaisonCarte(new List<string>(), TYPE_CARTE_COM.AI_UNITAIRE))
 				{
+					Z = Zones();	// ouverte sur la liaison déjà établie
 					app::Barrieres.Faisceau[] F = null;
 					Assert.True(LiaisonCarte.Attendre(() => (F = Dialogues.Champ<app::Barrieres.Faisceau[]>(Z, "Etat_Faisceaux"))[1].Progress_Barre, 3000));
 					Assert.True(LiaisonCarte.Attendre(() => F[0].Val_Progress_Barre == 70 && F[1].Val_Progress_Barre == 55, 3000));
