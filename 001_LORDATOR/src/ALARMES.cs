@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Collections;
 using FU_COM;
 
 namespace LORDATOR
@@ -45,8 +46,9 @@ namespace LORDATOR
 			// Chaque objet déjà présent dans la table reçoit une ligne par alarme pour la nouvelle carte, relais à 0
 			string[] SQL = new string[1];
 			SQL[0] = "INSERT INTO " + NameTable + "(IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,IDCARTESYNTHESE" + LISTE_RELAIS("") + ")"
-				+ " SELECT DISTINCT IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST," + ID_CARTE + LISTE_RELAIS("0") + " FROM " + NameTable
-				+ SCOPE() + " AND IDCARTESYNTHESE<>" + ID_CARTE;
+				+ " SELECT DISTINCT IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,?" + LISTE_RELAIS("0") + " FROM " + NameTable
+				+ SCOPE() + " AND IDCARTESYNTHESE<>?";
+			VALEURS = new object[][] { new object[] { ID_CARTE, Reseau, Client, Site, ID_CARTE } };
 			return SQL;
 		}
 
@@ -61,9 +63,7 @@ namespace LORDATOR
 
 		private string SCOPE()
 		{
-			return " WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau)
-				+ "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client)
-				+ "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'";
+			return " WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=?";
 		}
 
 		/// <summary>
@@ -72,15 +72,15 @@ namespace LORDATOR
 		protected override string[] SQL_CREATE()
 		{
 			string[] SQL = new string[NB_ALARMES * NB_CARTES_SYNTHESE];
+			VALEURS = new object[SQL.Length][];
 			for (int i = 0; i < NB_ALARMES; i++)
 				for (int j = 0; j < NB_CARTES_SYNTHESE; j++)
 				{
-					string Relais = "";
+					ArrayList Valeurs = new ArrayList(new object[] { Client, Site, Reseau, ID, i, Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE });
 					for (int k = 0; k < 16; k++)
-						Relais += "," + DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]);
-					SQL[i * NB_CARTES_SYNTHESE + j] = "INSERT INTO " + NameTable + "(IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,IDCARTESYNTHESE" + LISTE_RELAIS("") + ") VALUES('"
-						+ Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "','" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "','" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "',"
-						+ ID + "," + i + "," + Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE + Relais + ")";
+						Valeurs.Add(DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]));
+					VALEURS[i * NB_CARTES_SYNTHESE + j] = Valeurs.ToArray();
+					SQL[i * NB_CARTES_SYNTHESE + j] = "INSERT INTO " + NameTable + "(IDCLIENT,IDSITE,IDRESEAU,ID,INDEX_LIST,IDCARTESYNTHESE" + LISTE_RELAIS("") + ") VALUES(?,?,?,?,?,?" + LISTE_RELAIS("?") + ")";
 				}
 			return SQL;
 		}
@@ -88,20 +88,27 @@ namespace LORDATOR
 		protected override string[] SQL_UPDATE_DATA()
 		{
 			string[] SQL = new string[NB_ALARMES * NB_CARTES_SYNTHESE];
+			VALEURS = new object[SQL.Length][];
 			for (int i = 0; i < NB_ALARMES; i++)
 				for (int j = 0; j < NB_CARTES_SYNTHESE; j++)
 				{
 					string Relais = "";
+					ArrayList Valeurs = new ArrayList();
 					for (int k = 0; k < 16; k++)
-						Relais += (k == 0 ? "" : ",") + "R" + (k + 1) + "=" + DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]);
+					{
+						Relais += (k == 0 ? "" : ",") + "R" + (k + 1) + "=?";
+						Valeurs.Add(DB_TO_BOOL.ConvToDBBool(Route_Alarmes[i].Routage[j].RELAIS[k]));
+					}
+					Valeurs.AddRange(new object[] { Reseau, Client, Site, ID, i, Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE });
+					VALEURS[i * NB_CARTES_SYNTHESE + j] = Valeurs.ToArray();
 					SQL[i * NB_CARTES_SYNTHESE + j] = "UPDATE " + NameTable + " SET " + Relais + SCOPE()
-						+ " AND ID=" + ID + " AND INDEX_LIST=" + i + " AND IDCARTESYNTHESE=" + Route_Alarmes[i].Routage[j].ID_CARTE_SYNTHESE;
+						+ " AND ID=? AND INDEX_LIST=? AND IDCARTESYNTHESE=?";
 				}
 			return SQL;
 		}
 		
 		/// <summary>
-		/// Runs every statement built by the derived class for the new summary card.
+		/// Runs every statement of SQL_ADD_CARTE_SYNTHESE for the new summary card.
 		/// </summary>
 		public void ADD_CARTE_SYNTHESE(int ID_CARTE)
 		{

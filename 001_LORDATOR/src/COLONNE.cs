@@ -112,9 +112,12 @@ namespace LORDATOR
 
             SQL[14] = "DELETE FROM COLONNES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID=" + ID + "";
             // les cartes de la colonne, et les alarmes des barrières supprimées plus haut
-            SQL[15] = "DELETE FROM CARTES_EMISSION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDCOLONNE=" + ID + "";
-            SQL[16] = "DELETE FROM CARTES_RECEPTION WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND IDCOLONNE=" + ID + "";
-            SQL[17] = "DELETE FROM ALARMES_BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "' AND ID NOT IN (SELECT ID FROM BARRIERES WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "')";
+            SQL[15] = "DELETE FROM CARTES_EMISSION WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=? AND IDCOLONNE=?";
+            SQL[16] = "DELETE FROM CARTES_RECEPTION WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=? AND IDCOLONNE=?";
+            SQL[17] = "DELETE FROM ALARMES_BARRIERES WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=? AND ID NOT IN (SELECT ID FROM BARRIERES WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=?)";
+            VALEURS = new object[SQL.Length][];
+            VALEURS[15] = VALEURS[16] = new object[] { Reseau, Client, Site, ID };
+            VALEURS[17] = new object[] { Reseau, Client, Site, Reseau, Client, Site };
             return SQL;
         }
         /// <summary>

@@ -39,6 +39,18 @@ namespace LORDATOR
      protected abstract string[] SQL_CREATE();
      protected abstract string SQL_RECUP();
      protected abstract string[] SQL_DELETE(int ID);
+     // Valeurs des ? de chaque requête du lot, au rang de la requête (null : aucune) : la classe dérivée
+     // les met ici quand elle rend ses requêtes (SQL_CREATE, SQL_DELETE, ...) ; chaque lot repart sans.
+     protected object[][] VALEURS;
+
+     private OleDbCommand COMMANDE(string SQL, int i)
+     {
+       OleDbCommand Cmd = new OleDbCommand(SQL, ConnectDB);
+       if (VALEURS != null && VALEURS[i] != null)
+         foreach (object Valeur in VALEURS[i])
+           Cmd.Parameters.AddWithValue("@P", Valeur);
+       return Cmd;
+     }
 
     #region Methode permettant de récupérer une chaine de requete SQL 
       // || Paramètrese: tablaux de chaine de requetes SQL ||
@@ -52,7 +64,7 @@ namespace LORDATOR
 
           for (int i = 0; i < REQUETES.Length;i++)
           {
-            oCmd = new OleDbCommand(REQUETES[i], ConnectDB);
+            oCmd = COMMANDE(REQUETES[i], i);
             try
             {
               oCmd.ExecuteNonQuery(); 
@@ -88,6 +100,7 @@ namespace LORDATOR
       {
         try 
         {
+          VALEURS = null;
           // Statements before a failing one stay applied, since no transaction wraps the batch.
           EXECUTE_REQUETE_SQL(SQL_CREATE());
           return 0;
@@ -103,7 +116,8 @@ namespace LORDATOR
       // || Pour récupérer la liste des objets dans une base de données
       public void RECUP_RECORD()
       {
-          oCmd = new OleDbCommand(SQL_RECUP(), ConnectDB);
+          VALEURS = null;
+          oCmd = COMMANDE(SQL_RECUP(), 0);
           DS = new DataSet();
           Adapter.SelectCommand = oCmd;
           Adapter.Fill(DS,NameTable);
@@ -116,6 +130,7 @@ namespace LORDATOR
       // || Pour mettre à jour l'enregistrement dans une base de données ||
       public void UPDATE_RECORD()
       {
+        VALEURS = null;
         string[] p = SQL_UPDATE_DATA();
         if (p!=null)
         {
@@ -126,7 +141,7 @@ namespace LORDATOR
           // the caller.
           for (int i = 0; i < p.Length;i++)
           {
-            oCmd = new OleDbCommand(p[i],ConnectDB);
+            oCmd = COMMANDE(p[i], i);
             try
             {
               oCmd.ExecuteNonQuery();
@@ -145,6 +160,7 @@ namespace LORDATOR
     // || Paramètres:  Objet pour condition de suppression ||
     public void DELETE_RECORD(int ID , string Site, string Reseau , string Client)
     {
+      VALEURS = null;
       // Unlike CREATE and UPDATE, the array is not checked for null before use.
       string[] p = SQL_DELETE(ID);
       if (ConnectDB.State ==ConnectionState.Closed) 
@@ -153,7 +169,7 @@ namespace LORDATOR
       // Barriers are deleted before their parent row; errors on either statement are ignored.
       for (int i = 0; i < p.Length;i++)
       {
-          oCmd = new OleDbCommand(p[i],ConnectDB);
+          oCmd = COMMANDE(p[i], i);
           try
           {
             oCmd.ExecuteNonQuery();

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using FU_COM;
 
 namespace LORDATOR
 {
@@ -26,14 +25,14 @@ namespace LORDATOR
 
 		private string SCOPE()
 		{
-			return " WHERE IDRESEAU='" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "' AND IDCLIENT='" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "' AND IDSITE='" + Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "'";
+			return " WHERE IDRESEAU=? AND IDCLIENT=? AND IDSITE=?";
 		}
 
 		protected override string[] SQL_CREATE()
 		{
 			string[] SQL = new string[1];
-			SQL[0] = "INSERT INTO ZONES(ID,IDCLIENT,IDSITE,IDRESEAU,IDB1,IDB2) VALUES(" + IDZONE + ",'" + Fonctions.DOUBLE_APOS_FOR_SQL(Client) + "','"
-				+ Fonctions.DOUBLE_APOS_FOR_SQL(Site) + "','" + Fonctions.DOUBLE_APOS_FOR_SQL(Reseau) + "'," + IDB1 + "," + IDB2 + ")";
+			SQL[0] = "INSERT INTO ZONES(ID,IDCLIENT,IDSITE,IDRESEAU,IDB1,IDB2) VALUES(?,?,?,?,?,?)";
+			VALEURS = new object[][] { new object[] { IDZONE, Client, Site, Reseau, IDB1, IDB2 } };
 			return SQL;
 		}
 
@@ -43,15 +42,18 @@ namespace LORDATOR
 		protected override string[] SQL_DELETE(int ID)
 		{
 			string[] SQL = new string[3];
-			SQL[0] = "DELETE FROM ALARMES_BARRIERES" + SCOPE() + " AND ID IN (SELECT ID FROM BARRIERES" + SCOPE() + " AND IDZONE=" + ID + ")";
-			SQL[1] = "DELETE FROM BARRIERES" + SCOPE() + " AND IDZONE=" + ID;
-			SQL[2] = "DELETE FROM ZONES" + SCOPE() + " AND ID=" + ID;
+			SQL[0] = "DELETE FROM ALARMES_BARRIERES" + SCOPE() + " AND ID IN (SELECT ID FROM BARRIERES" + SCOPE() + " AND IDZONE=?)";
+			SQL[1] = "DELETE FROM BARRIERES" + SCOPE() + " AND IDZONE=?";
+			SQL[2] = "DELETE FROM ZONES" + SCOPE() + " AND ID=?";
+			VALEURS = new object[][] { new object[] { Reseau, Client, Site, Reseau, Client, Site, ID },
+				new object[] { Reseau, Client, Site, ID }, new object[] { Reseau, Client, Site, ID } };
 			return SQL;
 		}
 
 		protected override string SQL_RECUP()
 		{
-			return "SELECT * FROM ZONES" + SCOPE() + " AND ID=" + IDZONE;
+			VALEURS = new object[][] { new object[] { Reseau, Client, Site, IDZONE } };
+			return "SELECT * FROM ZONES" + SCOPE() + " AND ID=?";
 		}
 
 		protected override short RECUP_DATA()
@@ -64,7 +66,8 @@ namespace LORDATOR
 		protected override string[] SQL_UPDATE_DATA()
 		{
 			string[] SQL = new string[1];
-			SQL[0] = "UPDATE ZONES SET IDB1=" + IDB1 + ",IDB2=" + IDB2 + SCOPE() + " AND ID=" + IDZONE;
+			SQL[0] = "UPDATE ZONES SET IDB1=?,IDB2=?" + SCOPE() + " AND ID=?";
+			VALEURS = new object[][] { new object[] { IDB1, IDB2, Reseau, Client, Site, IDZONE } };
 			return SQL;
 		}
 
