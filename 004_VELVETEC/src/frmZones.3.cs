@@ -553,7 +553,7 @@ namespace VELVETEC
         private void txtLibelle_TextChanged(object sender, EventArgs e)
         {
             // This keeps the list entry's text in step with the label as it is typed. With no item
-            // selected (a right click after a delete shows the first item) there is none to update.
+            // selected (a click on the list's blank area clears the selection) there is none to update.
             if (this.lstObjs.SelectedItems.Count != 0)
             {
                 this.lstObjs.SelectedItems[0].Text = ((TAGOBJ) this.lstObjs.SelectedItems[0].Tag).strZone + ": " + this.txtLibelle.Text;
