@@ -173,6 +173,16 @@ namespace VELVETEC
 			mnuMemoireEvent.MenuItems.Add(new frmMainSite.TAG_RES(null, "","","",""));
 			mnuParamReseau.MenuItems.Add(new frmMainSite.TAG_RES(null, "","","",""));
 			mnuRemonteReseau.MenuItems.Add(new frmMainSite.TAG_RES(null, "","","",""));
+			// Under Mono, while an MDI child is maximized, the bar shows a copy of mainMenu made once for that child
+			// (MenuItem.CloneMenu copies the state of that moment): a copied menu opens with new copies of its original's items.
+			foreach (MenuItem Haut in new MenuItem[]{mnuFichier, mnuEdition, mnuOutils}){
+				MenuItem Original = Haut;
+				Haut.Popup += delegate(object sender, EventArgs e){
+					if (sender == Original) return;
+					((MenuItem)sender).MenuItems.Clear();
+					foreach (MenuItem Item in Original.MenuItems) ((MenuItem)sender).MenuItems.Add(Item.CloneMenu());
+				};
+			}
 
 
 		}

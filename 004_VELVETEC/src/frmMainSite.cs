@@ -102,6 +102,13 @@ namespace VELVETEC {
 				return IDRESEAU + "(" + IDCLIENT + " / " + IDSITE + " / " + DataSource + ")";				
 			}
 
+			// Mono shows a maximized MDI child with copies of the main menu: a copy keeps the network.
+			public override MenuItem CloneMenu(){
+				TAG_RES Copie = new TAG_RES(MainSite, IDSITE, IDRESEAU, IDCLIENT, DataSource);
+				Copie.CloneMenu(this);
+				return Copie;
+			}
+
 
 		}
 

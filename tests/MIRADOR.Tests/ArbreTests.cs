@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using app::LORDATOR;
@@ -35,6 +36,15 @@ namespace MIRADOR.Tests
 			if (Dialogues.Champ<bool>(Site, "flag_Save"))
 				Dialogues.Repondre(DialogResult.No);
 			Site.Close();
+		}
+
+		// Le menu de la barre de la fenêtre principale, ouvert (avec un enfant agrandi, Mono y montre une copie de mainMenu)
+		private MenuItem Deroule(MenuItem Menu)
+		{
+			MainMenu Barre = (MainMenu)typeof(Form).GetProperty("ActiveMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main, null);
+			MenuItem Vu = Barre.MenuItems.Cast<MenuItem>().Single(m => m.Text == Menu.Text);
+			Dialogues.Appel(Vu, "PerformPopup");
+			return Vu;
 		}
 
 		private static void Saisir(string Nom)
@@ -140,6 +150,17 @@ namespace MIRADOR.Tests
 			Assert.Contains(Main.mnuFildeEau.MenuItems.OfType<frmMainSite.TAG_RES>(), t => t.MainSite == Site && t.IDRESEAU == "Nord");
 			Assert.True(Dialogues.Champ<ListView>(Site, "lstParam").Visible);
 			Assert.True(Dialogues.Champ<Panel>(Site, "pnlTiming").Visible);
+
+			// l'aperçu d'impression s'ouvre agrandi : le journal du réseau s'ouvre par le menu Outils affiché ; l'aperçu
+			// fermé, la fenêtre du site (agrandie à son tour) affiche les menus que son réseau donne
+			Site.PRINT();
+			Deroule((MenuItem)Main.mnuFildeEau.Parent).MenuItems[Main.mnuFildeEau.Index].MenuItems.Cast<MenuItem>().Last().PerformClick();
+			Assert.Equal(frmMain.LocRM.GetString("txtmnuFildeEau") + " : Nord", frmMain.Fil.Text);
+			frmMain.Fil.Close();
+			Main.MdiChildren.Single(f => f is frmReport).Close();
+			Assert.True(Main.mnuPrint.Enabled && Main.mnuCopier.Enabled);
+			foreach (MenuItem Haut in new Menu[] { Main.mnuPrint.Parent, Main.mnuCopier.Parent })
+				Assert.Equal(Haut.MenuItems.Cast<MenuItem>().Select(m => m.Enabled), Deroule(Haut).MenuItems.Cast<MenuItem>().Select(m => m.Enabled));
 			Fermer(Site);
 			Assert.DoesNotContain(Main.mnuParamReseau.MenuItems.OfType<frmMainSite.TAG_RES>(), t => t.MainSite == Site);
 		}
