@@ -10,24 +10,10 @@ namespace MIRADOR.Tests
 	/// </summary>
 	public class DonneesTests : Base
 	{
-		// Comme frmMainSite.AJOUT_RESEAU : le réseau, sa carte de synthèse maître et ses alarmes
-		private void NouveauReseau(string Client, string Site, string Reseau)
-		{
-			new CLIENT(Cnx, Client).CREATE_RECORD();
-			new SITE(Cnx, Site, Client).CREATE_RECORD();
-			Assert.Equal(0, new RESEAU(Cnx, Site, Reseau, Client).CREATE_RECORD());
-			CARTE_SYNTHESE CS = new CARTE_SYNTHESE(Cnx, Site, Reseau, Client);
-			CS.IDCARTE = CS.Find_Index(1)[0];
-			CS.CREATE_RECORD();
-			ALARMES A = new ALARMES_CARTES_SYNTHESE(Cnx, Site, Reseau, Client);
-			A.ID = CS.IDCARTE;
-			A.CREATE_RECORD();
-		}
-
 		[Fact]
 		public void FindIndexRendLesIdLibres()
 		{
-			NouveauReseau("C", "S", "R");
+			Reseaux.Nouveau(Cnx, "C", "S", "R");
 			COLONNE Col = new COLONNE(Cnx, "S", "R", "C");
 			foreach (int Id in new int[] { 1, 2, 4 })
 			{
