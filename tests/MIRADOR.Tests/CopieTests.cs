@@ -71,11 +71,11 @@ namespace MIRADOR.Tests
 			Assert.EndsWith(frmMain.LocRM.GetString("txtMsgCollerImport"), Dialogues.Vues.Last());
 			foreach (string Table in Tables)
 			{
-				List<string> Envoye = Lignes(Table, "Reseau 1");
+				List<string> Envoye = Reseaux.Lignes(Cnx, Table, "Reseau 1");
 				Assert.NotEmpty(Envoye);
-				Assert.Equal(Envoye, Lignes(Table, "Vide"));
+				Assert.Equal(Envoye, Reseaux.Lignes(Cnx, Table, "Vide"));
 			}
-			Assert.Contains(Lignes("BARRIERES", "Vide"), l => l.Contains("|Portail nord|"));
+			Assert.Contains(Reseaux.Lignes(Cnx, "BARRIERES", "Vide"), l => l.Contains("|Portail nord|"));
 			RESEAU Cible = new RESEAU(Cnx, "Site 1", "Vide", "Client A");
 			Cible.RECUP_RECORD();
 			Assert.Equal(new int[] { 7, 24 }, new int[] { Cible.BitRate, Cible.Cfg_TEMP_HAUTE });
@@ -86,7 +86,7 @@ namespace MIRADOR.Tests
 		public void UnFichierQuiNestPasUnExportEstRefuseSansToucherAuReseau()
 		{
 			Reseaux.DeuxColonnes(Cnx, "Client A", "Site 1", "Reseau 1");
-			List<string> Avant = Tables.SelectMany(t => Lignes(t, "Reseau 1")).ToList();
+			List<string> Avant = Tables.SelectMany(t => Reseaux.Lignes(Cnx, t, "Reseau 1")).ToList();
 			frmMainSite Site = new frmMainSite(Cnx, Lanceur.Principal(), true);
 			// un export d'une autre version (dernier octet de l'en-tête changé), puis une base .bir
 			Site.EXPORTATION("Client A", "Site 1", "Reseau 1", Export);
@@ -99,23 +99,7 @@ namespace MIRADOR.Tests
 				Site.IMPORTATION("Client A", "Site 1", "Reseau 1", Fichier);
 				Assert.EndsWith(frmMain.LocRM.GetString("txtImportNonCompatible"), Dialogues.Vues.Last());
 			}
-			Assert.Equal(Avant, Tables.SelectMany(t => Lignes(t, "Reseau 1")).ToList());
-		}
-
-		// Les lignes d'une table pour un réseau du client A, sans IDRESEAU, triées.
-		private List<string> Lignes(string Table, string Reseau)
-		{
-			OleDbDataAdapter DA = new OleDbDataAdapter("SELECT * FROM " + Table + " WHERE IDCLIENT=? AND IDSITE=? AND IDRESEAU=?", Cnx);
-			DA.SelectCommand.Parameters.AddWithValue("?", "Client A");
-			DA.SelectCommand.Parameters.AddWithValue("?", "Site 1");
-			DA.SelectCommand.Parameters.AddWithValue("?", Reseau);
-			DataTable T = new DataTable();
-			DA.Fill(T);
-			List<string> L = new List<string>();
-			foreach (DataRow R in T.Rows)
-				L.Add("|" + string.Join("|", T.Columns.Cast<DataColumn>().Where(C => C.ColumnName != "IDRESEAU").Select(C => R[C])) + "|");
-			L.Sort(StringComparer.Ordinal);
-			return L;
+			Assert.Equal(Avant, Tables.SelectMany(t => Reseaux.Lignes(Cnx, t, "Reseau 1")).ToList());
 		}
 	}
 }

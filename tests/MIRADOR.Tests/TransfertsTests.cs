@@ -61,12 +61,12 @@ namespace MIRADOR.Tests
 			foreach (string Table in new string[] { "COLONNES", "CARTES_EMISSION", "CARTES_RECEPTION", "BARRIERES", "ZONES",
 				"CARTES_SYNTHESE", "ALARMES_BARRIERES", "ALARMES_CARTES_EMISSION", "ALARMES_CARTES_RECEPTION", "ALARMES_CARTES_SYNTHESE" })
 			{
-				List<string> Envoye = Lignes(Table, "Reseau 1"), Relu = Lignes(Table, "Vide");
+				List<string> Envoye = Reseaux.Lignes(Cnx, Table, "Reseau 1", "NB_CELLULE_G"), Relu = Reseaux.Lignes(Cnx, Table, "Vide", "NB_CELLULE_G");
 				Assert.NotEmpty(Envoye);
 				Assert.Equal(Envoye, Relu);
 			}
-			Assert.Contains(Lignes("BARRIERES", "Vide"), l => l.Contains("|Portail nord|"));
-			Assert.Contains(Lignes("ALARMES_CARTES_EMISSION", "Vide"), l => l.Contains("|True|"));
+			Assert.Contains(Reseaux.Lignes(Cnx, "BARRIERES", "Vide"), l => l.Contains("|Portail nord|"));
+			Assert.Contains(Reseaux.Lignes(Cnx, "ALARMES_CARTES_EMISSION", "Vide"), l => l.Contains("|True|"));
 		}
 
 		[Fact]
@@ -95,10 +95,15 @@ namespace MIRADOR.Tests
 			}
 			Assert.Null(Dialogues.Champ<COM_RS232>(Site, "Com_RS232"));
 		}
+	}
 
-
-		// Les lignes d'une table pour un réseau du client A, sans IDRESEAU (ni le nombre de cellules des cartes), triées.
-		private List<string> Lignes(string Table, string Reseau)
+	/// <summary>
+	/// Réseaux construits par LORDATOR comme le font frmMainSite.AJOUT_RESEAU et l'éditeur de colonnes.
+	/// </summary>
+	internal static class Reseaux
+	{
+		// Les lignes d'une table pour un réseau du client A, sans IDRESEAU ni les colonnes dont le nom commence par Sans, triées.
+		public static List<string> Lignes(OleDbConnection Cnx, string Table, string Reseau, string Sans = "IDRESEAU")
 		{
 			OleDbDataAdapter DA = new OleDbDataAdapter("SELECT * FROM " + Table + " WHERE IDCLIENT=? AND IDSITE=? AND IDRESEAU=?", Cnx);
 			DA.SelectCommand.Parameters.AddWithValue("?", "Client A");
@@ -111,20 +116,14 @@ namespace MIRADOR.Tests
 			{
 				string Ligne = "|";
 				foreach (DataColumn C in T.Columns)
-					if (C.ColumnName != "IDRESEAU" && !C.ColumnName.StartsWith("NB_CELLULE_G"))
+					if (C.ColumnName != "IDRESEAU" && !C.ColumnName.StartsWith(Sans))
 						Ligne += R[C] + "|";
 				L.Add(Ligne);
 			}
 			L.Sort(StringComparer.Ordinal);
 			return L;
 		}
-	}
 
-	/// <summary>
-	/// Réseaux construits par LORDATOR comme le font frmMainSite.AJOUT_RESEAU et l'éditeur de colonnes.
-	/// </summary>
-	internal static class Reseaux
-	{
 		/// <summary>
 		/// Comme AJOUT_RESEAU : le réseau, sa carte de synthèse maître et ses alarmes (client et site créés au besoin).
 		/// </summary>
