@@ -870,6 +870,7 @@ namespace VELVETEC
 
 			// The receive thread loops forever, so it is stopped here.
 			t.Abort();
+			Auto=A_CONNECT.E_INIT;
 
 			myListener.Close();
 

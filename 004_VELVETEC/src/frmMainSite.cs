@@ -1015,6 +1015,11 @@ namespace VELVETEC {
 			frmMain.Fil = new frmFildelEau(ConnectDB, IDRESEAU, IDSITE, IDCLIENT);
 			frmMain.Fil.MdiParent = Main;
 			frmMain.Fil.Show();
+			// Under Mono, when the keyboard focus was outside the child windows (the serial panel) as the log opened, its closing
+			// leaves this window in front without Activated: MdiClient.ActivateChild gives it the focus, which already makes it
+			// the main window's ActiveControl, before checking that it was not active. On Windows the log is still the active
+			// child while Closed runs.
+			frmMain.Fil.Closed += delegate { if (Main.ActiveMdiChild == this) frmMainSite_Activated(this, EventArgs.Empty); };
 		}
 		public void mnuRemonteMemoire_Click(object sender, System.EventArgs e) {
 			frmHisto Form = new frmHisto();

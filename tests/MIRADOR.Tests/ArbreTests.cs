@@ -161,6 +161,12 @@ namespace MIRADOR.Tests
 			Assert.True(Main.mnuPrint.Enabled && Main.mnuCopier.Enabled);
 			foreach (MenuItem Haut in new Menu[] { Main.mnuPrint.Parent, Main.mnuCopier.Parent })
 				Assert.Equal(Haut.MenuItems.Cast<MenuItem>().Select(m => m.Enabled), Deroule(Haut).MenuItems.Cast<MenuItem>().Select(m => m.Enabled));
+
+			// le journal ouvert avec le clavier dans le panneau de la liaison série, puis fermé : les menus reviennent
+			Dialogues.Champ<Button>(Dialogues.Champ<Panel>(Main, "pnlDock").Controls[0], "btnConnectLocale").Select();
+			Main.mnuFildeEau.MenuItems.Cast<MenuItem>().Last().PerformClick();
+			frmMain.Fil.Close();
+			Assert.True(Main.mnuPrint.Enabled && Main.mnuCopier.Enabled);
 			Fermer(Site);
 			Assert.DoesNotContain(Main.mnuParamReseau.MenuItems.OfType<frmMainSite.TAG_RES>(), t => t.MainSite == Site);
 		}

@@ -157,6 +157,10 @@ namespace MIRADOR.Tests
 					new string[] { Texte(Z, "txtLibelle"), Texte(Z, "cboDistance"), Texte(Z, "cboTd"), Texte(Z, "cboTaM"), Texte(Z, "cboMultEscargot") });
 			}
 			Z.Dispose();
+			// après Déconnexion, la fenêtre ouverte ne se croit plus reliée
+			Z = Zones();
+			Assert.False(Dialogues.Champ<Button>(Z, "btnChargeparam").Enabled);
+			Z.Dispose();
 		}
 
 		[Fact]
