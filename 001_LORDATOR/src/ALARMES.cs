@@ -190,7 +190,7 @@ namespace LORDATOR
 			
 			string[] SQL = new string[1];
 
-			SQL[0] = "DELETE * FROM ALARMES_CARTES_SYNTHESE WHERE "
+			SQL[0] = "DELETE * FROM " + NameTable + " WHERE "
 				+ "IDRESEAU='" +
 				Fonctions.DOUBLE_APOS_FOR_SQL(Reseau)
 				+ "' AND IDCLIENT='" +

@@ -30,8 +30,8 @@ namespace VELVETEC {
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
 				// Every row of the network goes, the RESEAUX row aside. LORDATOR's own deletes
-				// cannot do it: ALARMES deletes only from ALARMES_CARTES_SYNTHESE, and the COLONNE
-				// and ZONE deletes leave alarm rows behind.
+				// cannot do it: ALARMES deletes one card's rows, and the COLONNE and ZONE deletes
+				// leave alarm rows behind.
 				string[] Tables = {"CARTES_SYNTHESE", "ALARMES_CARTES_SYNTHESE", "ALARMES_CARTES_AUXILAIRES", "COLONNES", "CARTES_EMISSION", "ALARMES_CARTES_EMISSION",
 									"CARTES_RECEPTION", "ALARMES_CARTES_RECEPTION", "ZONES", "BARRIERES", "ALARMES_BARRIERES"};
 				if (ConnectDB.State == ConnectionState.Closed){
