@@ -242,7 +242,7 @@ namespace LORDATOR
 			RESEAU			Reseau=new RESEAU(ConnectDB, Site, this.Reseau, Client);
 			Reseau.RECUP_RECORD();
 
-			TRAME[]			Trames=new TRAME[22];
+			TRAME[]			Trames=new TRAME[72];
 			int				tr=0;
 
 			//Mise en mode configuration
@@ -263,13 +263,13 @@ namespace LORDATOR
 			Trames[tr++].TRAME_READ=FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ALARMES_FIL_EAU);
 			//Entrées AP / AUX
 			int			ENT=0;
-			for(int j=ENT_USE.Length-1; j!=0; j--)
+			for(int j=ENT_USE.Length-1; j>=0; j--)
 			{
+				ENT<<=1;
 				if(ENT_USE[j])
 				{
 					ENT|=1;
 				}
-				ENT<<=1;
 			}
 
 			Trames[tr].TRAME_WRITE=FCT_TRAME.WRITE_AP_AUX((byte)ENT);
@@ -299,8 +299,7 @@ namespace LORDATOR
 			}
 
 			ALARMES_CARTES_EMISSION	Alarmes=new ALARMES_CARTES_EMISSION(ConnectDB, Site, this.Reseau, Client);
-			// Routing is read from the record with ID 0, not from this card's IDCARTE.
-			Alarmes.ID=0;
+			Alarmes.ID=IDCARTE;
 			Alarmes.RECUP_RECORD();
 			for(int ta=0; ta<Alarmes.NB_ALARMES; ta++)
 			{
@@ -317,10 +316,10 @@ namespace LORDATOR
 							rela|=1;
 						}
 					}
-					// The frame slot is the alarm type times 4 plus the synthesis card id. Type 2
-					// on card 1 gives 9, and with the added 20 it lands in Trames[29].
+					// The frame slot is the alarm type times 4 plus the synthesis card id, after
+					// the 8 fixed frames: its reset frame. Type 2 on card 1 gives 9, so Trames[17].
 					int		Offset=(int)Alarmes.Route_Alarmes[ta].Type_Alarme*4+Alarmes.Route_Alarmes[ta].Routage[tb].ID_CARTE_SYNTHESE;
-					Trames[Offset+20].TRAME_WRITE=FCT_TRAME.AFFECT_RELAIS_WRITE(
+					Trames[Offset+8].TRAME_WRITE=FCT_TRAME.AFFECT_RELAIS_WRITE(
 						(byte)Alarmes.Route_Alarmes[ta].Routage[tb].ID_CARTE_SYNTHESE, 
 						(byte)(Alarmes.Route_Alarmes[ta].Routage[tb].ID_CARTE_SYNTHESE*2), 
 						(byte)Alarmes.Route_Alarmes[ta].Type_Alarme,
@@ -329,7 +328,7 @@ namespace LORDATOR
 			}
 
 			//Informations de sécurité
-			Trames[84].TRAME_RESTORE=FCT_TRAME.AFFECT_RELAIS_RESTORE();
+			Trames[71].TRAME_RESTORE=FCT_TRAME.AFFECT_RELAIS_RESTORE();
 
 			return(Trames);
 		}
