@@ -199,10 +199,10 @@ namespace LORDATOR
 			Trame_config[k++].TRAME_READ					= FCT_TRAME.CFG_READ(FCT_COM_NIVEAU_2.ALARMES_FIL_EAU);
 
 			Temp = 0;
-			for(int e=ENT_USE.Length-1;e!=0;e--)
+			for(int e=ENT_USE.Length-1;e!=-1;e--)
 			{
-				if(ENT_USE[e]){Temp |= 0x01;}
 				Temp <<= 1;
+				if(ENT_USE[e]){Temp |= 0x01;}
 			}
 			Trame_config[k].TRAME_WRITE						= FCT_TRAME.WRITE_AP_AUX((byte)Temp);
 			Trame_config[k].TRAME_RESTORE					= FCT_TRAME.CFG_RESTORE();
@@ -268,7 +268,7 @@ namespace LORDATOR
 
 //-----------------------------------------------------------Affectation des alarmes
 			ALARMES_CARTES_RECEPTION	ALARMES	= new ALARMES_CARTES_RECEPTION(ConnectDB, this.Site, this.Reseau, Client);
-				ALARMES.ID		= 0;
+				ALARMES.ID		= IDCARTE;
 				ALARMES.RECUP_RECORD();
 			
 
@@ -287,9 +287,9 @@ namespace LORDATOR
 						if(ALARMES.Route_Alarmes[j].Routage[j2].RELAIS[k2]){Masque |= 0x01;}
 					}
 					// This replaces the zero-mask default frame in the slot chosen by alarm type
-					// and synthesis card. For example, type 2 on card 1 gives 20 + 2*4 + 1 = slot
-					// 29.
-					Trame_config[20 + (int)ALARMES.Route_Alarmes[j].Type_Alarme*4 + ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE].TRAME_WRITE = FCT_TRAME.AFFECT_RELAIS_WRITE((byte)ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE, (byte)(ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE *2), (byte)ALARMES.Route_Alarmes[j].Type_Alarme, Masque);
+					// and synthesis card. For example, type 2 on card 1 gives 22 + 2*4 + 1 = slot
+					// 31.
+					Trame_config[22 + (int)ALARMES.Route_Alarmes[j].Type_Alarme*4 + ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE].TRAME_WRITE = FCT_TRAME.AFFECT_RELAIS_WRITE((byte)ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE, (byte)(ALARMES.Route_Alarmes[j].Routage[j2].ID_CARTE_SYNTHESE *2), (byte)ALARMES.Route_Alarmes[j].Type_Alarme, Masque);
 				}
 			}
 
