@@ -368,7 +368,11 @@ namespace LORDATOR
         string[] p = {"UPDATE " + NameTable 
           + " SET CHEMIN_PHOTOS='" + Fonctions.DOUBLE_APOS_FOR_SQL(CHEMIN_PHOTOS) 
           + "',COMMENTAIRES='" + Fonctions.DOUBLE_APOS_FOR_SQL(COMMENTAIRES) 
-          + "',TEMP_HAUTE=" + Cfg_TEMP_HAUTE + ",TEMP_BASSE=" + Cfg_TEMPS_BASSE + ",BITRATE="+BitRate+ ",PERIODE_TIMING="+PERIODE_TIMING+",CALCUL_TPS_E_TS="+CALCUL_TPS_E_TS + 
+          + "',ADRESSE_IP='" + Fonctions.DOUBLE_APOS_FOR_SQL(ADRESSE_IP) 
+          + "',MASQUE_SR='" + Fonctions.DOUBLE_APOS_FOR_SQL(MASQUE_SR) 
+          + "',NUM_TEL='" + Fonctions.DOUBLE_APOS_FOR_SQL(NUM_TEL) 
+          + "',PORT=" + PORT 
+          + ",TEMP_HAUTE=" + Cfg_TEMP_HAUTE + ",TEMP_BASSE=" + Cfg_TEMPS_BASSE + ",BITRATE="+BitRate+ ",PERIODE_TIMING="+PERIODE_TIMING+",CALCUL_TPS_E_TS="+CALCUL_TPS_E_TS + 
           " WHERE ID='"+Fonctions.DOUBLE_APOS_FOR_SQL(Reseau)+"' AND IDCLIENT='"+Fonctions.DOUBLE_APOS_FOR_SQL(Client)+"' AND IDSITE='"+Fonctions.DOUBLE_APOS_FOR_SQL(Site)+"'"} ;
 
        return p;
