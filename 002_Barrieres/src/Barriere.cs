@@ -174,12 +174,13 @@ namespace Barrieres
 					{
 						myPath2.AddLine(new Point(pbColonneD.Left, Bas_FaisceauG - (j + 1) * Interstice_Faisceaux), new Point(pbColonneG.Left + pbColonneG.Width, Bas_FaisceauG - (j + 1) * Interstice_Faisceaux));
 					}
+					g.DrawPath(DefaultPen, myPath2);
+					myPath2.Reset();
 
 					// Labels run F1, F2 and so on from the bottom beam up, placed at the bar's
 					// top-left corner.
 					myPath5.AddString("F" + (j + 1).ToString(),this.Font.FontFamily, 0, this.Font.Size, new Point(b_Rectangle.Left, b_Rectangle.Top),StringFormat.GenericDefault );
 				}
-				g.DrawPath(DefaultPen, myPath2);
 				g.DrawPath(new Pen(Color.Black, 1), myPath5);
 			}
 			catch{}
