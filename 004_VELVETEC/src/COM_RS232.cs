@@ -41,7 +41,19 @@ namespace VELVETEC
 			Trames_Receive.Enqueue(Trame);
 		}
 
-		private System.Collections.Queue	Trames_Receive	= new	System.Collections.Queue();
+		private System.Collections.Queue	Trames_Receive	= System.Collections.Queue.Synchronized(new	System.Collections.Queue());
+
+		/// <summary>
+		/// Runs the given method on the thread that owns the form, or on this one when the form
+		/// has no window (not shown yet, or already closed).
+		/// </summary>
+		private void EXEC_UI(MethodInvoker Methode)
+		{
+			if (InvokeRequired && IsHandleCreated)
+				Invoke(Methode);
+			else
+				Methode();
+		}
 
 		/// <summary>
 		/// Nettoyage des ressources utilisées.
@@ -50,6 +62,7 @@ namespace VELVETEC
 		{
 			if( disposing )
 			{
+				frmMain.Connexion_RS232.Trame_RX-=new frmConnexionLocale.TRAME_RX(Trame_RX);
 				if (components != null) 
 				{
 					components.Dispose();
@@ -282,6 +295,7 @@ namespace VELVETEC
 			}while(Fin == false);
 
 			// NE PAS METTRE DE RESET ICI PEUT PERTURBER LA CARTE
+			EXEC_UI(delegate {
 			switch (Status)
 			{
 				case E_READ_TIME.E_TO:
@@ -306,6 +320,7 @@ namespace VELVETEC
 					DialogResult	= DialogResult.No;
 					break;
 			} // switch
+			});
 		}
 
 		public void Adressage()
@@ -445,6 +460,7 @@ namespace VELVETEC
 				System.Threading.Thread.Sleep(1);
 			}while(Fin == false);
 
+			EXEC_UI(delegate {
 			switch (Status)
 			{
 				case E_ADR.E_ERR:
@@ -467,6 +483,7 @@ namespace VELVETEC
 					DialogResult	= DialogResult.No;
 					break;
 			} // switch
+			});
 		}
 
 		public void Charge()
@@ -639,7 +656,18 @@ namespace VELVETEC
 										if (Index+1 == Trt.Length)
 										{
 											Trt	= null;
-											Status	= E_WRITE.E_WRITE_PASSERELLE;
+											if (ColPaquetTrames.Count != 0)
+											{
+												Trt  = (LORDATOR.TRAME[]) (ColPaquetTrames.Dequeue());
+												Len = Trt.Length;
+												Index = 0;
+												Status = E_WRITE.E_WRITE_PASSERELLE;
+											}
+											else
+											{
+												TMA_Status	= true;
+												Status	= E_WRITE.E_END_CHARGE;
+											}
 										}
 										else
 										{
@@ -1013,6 +1041,11 @@ namespace VELVETEC
 								} //Time out
 							} //trame = null
 							break;
+						case E_WRITE.E_ALARMES_RESTORE:
+							frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.TRAME_ALARMES_FIL_EAU(false).TRAME_RESTORE);
+							TO = 20;
+							Status	= E_WRITE.E_WAIT_ACK_RESTORE_ALARMES;
+							break;
 					} // switch
 					// Progress is the position in the current packet. For example, Index 3 in an
 					// 8-entry packet gives (3+1)*100/8 = 50. The catch discards any exception from
@@ -1028,6 +1061,7 @@ namespace VELVETEC
 				System.Threading.Thread.Sleep(1);
 			}while(Fin == false);
 
+			EXEC_UI(delegate {
 			switch (Status)
 			{
 				case E_WRITE.E_ERR:
@@ -1050,6 +1084,7 @@ namespace VELVETEC
 					DialogResult	= DialogResult.No;
 					break;
 			} // switch
+			});
 			// Sent after every outcome, including error, timeout and cancel.
 			frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.PARAM_OFF());
 
@@ -1210,8 +1245,20 @@ namespace VELVETEC
 										Cpt_Erreur_Paquet	= 0;
 										if (Index+1 == Trt.Length)
 										{
+											ColPaquetTrames_RX.Enqueue(Trt);
 											Trt	= null;
-											Status	= E_READ.E_WRITE_PASSERELLE;
+											if (ColPaquetTrames.Count != 0)
+											{
+												Trt  = (LORDATOR.TRAME[]) (ColPaquetTrames.Dequeue());
+												Len = Trt.Length;
+												Index = 0;
+												Status = E_READ.E_WRITE_PASSERELLE;
+											}
+											else
+											{
+												TMA_Status	= true;
+												Status	= E_READ.E_END_CHARGE;
+											}
 										}
 										else
 										{
@@ -1274,6 +1321,7 @@ namespace VELVETEC
 								{
 									if (Trame[2] == 0xA7)
 									{
+										Cpt_Timeout_Paquet	= 0;
 										if (Index+1 == Trt.Length)
 										{
 											Index	= 1;
@@ -1292,8 +1340,8 @@ namespace VELVETEC
 							{
 								if (TO == 0)
 								{
-									Cpt_Erreur_Paquet++;
-									if (Cpt_Erreur_Paquet == 3)
+									Cpt_Timeout_Paquet++;
+									if (Cpt_Timeout_Paquet == 3)
 									{
 										Status	= E_READ.E_TO;
 									} //Time out
@@ -1316,6 +1364,7 @@ namespace VELVETEC
 							{
 								if (Index+1 == Trt.Length)
 								{
+									ColPaquetTrames_RX.Enqueue(Trt);
 									if (ColPaquetTrames.Count != 0)
 									{
 										Trt  = (LORDATOR.TRAME[]) (ColPaquetTrames.Dequeue());
@@ -1355,8 +1404,8 @@ namespace VELVETEC
 							{
 								if (TO == 0)
 								{
-									Cpt_Erreur_Paquet++;
-									if (Cpt_Erreur_Paquet == 3)
+									Cpt_Timeout_Paquet++;
+									if (Cpt_Timeout_Paquet == 3)
 									{
 										Status	= E_READ.E_TO;
 									} //Time out
@@ -1380,12 +1429,13 @@ namespace VELVETEC
 									if (LORDATOR.FCT_TRAME.COMPARE_WRITE_READ(Trame,Trame_Old) == 0)
 									{
 										Equal	= true;
+										Trt[Index].TRAME_READ	= new byte[Trame.Length];
+										Trame.CopyTo(Trt[Index].TRAME_READ, 0);
 									}
-									Trt[Index].TRAME_READ	= new byte[Trame.Length];
-									Trame.CopyTo(Trt[Index].TRAME_READ, 0);
 								}
 								if (Equal)
 								{
+									Cpt_Timeout_Paquet	= 0;
 									if (Index+1 == Trt.Length)
 									{
 										if (ColPaquetTrames.Count != 0)
@@ -1432,8 +1482,8 @@ namespace VELVETEC
 							{
 								if (TO == 0)
 								{
-									Cpt_Erreur_Paquet++;
-									if (Cpt_Erreur_Paquet == 3)
+									Cpt_Timeout_Paquet++;
+									if (Cpt_Timeout_Paquet == 3)
 									{
 										Status	= E_READ.E_TO;
 									} //Time out
@@ -1633,6 +1683,11 @@ namespace VELVETEC
 								} //Time out
 							} //trame = null
 							break;
+						case E_READ.E_ALARMES_RESTORE:
+							frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.TRAME_ALARMES_FIL_EAU(false).TRAME_RESTORE);
+							TO = 20;
+							Status	= E_READ.E_WAIT_ACK_RESTORE_ALARMES;
+							break;
 					} // switch
 					try
 					{
@@ -1645,6 +1700,7 @@ namespace VELVETEC
 				System.Threading.Thread.Sleep(1);
 			}while(Fin == false);
 
+			EXEC_UI(delegate {
 			switch (Status)
 			{
 				case E_READ.E_ERR:
@@ -1667,6 +1723,7 @@ namespace VELVETEC
 					DialogResult	= DialogResult.No;
 					break;
 			} // switch
+			});
 			frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.PARAM_OFF());
 
 		}// Remonte()
@@ -1933,6 +1990,7 @@ namespace VELVETEC
 							if (Remonte_Thread.ThreadState == System.Threading.ThreadState.Stopped)
 								Status	= E_REMONTE_RES.E_OK;
 							break;
+						case E_REMONTE_RES.E_TO:
 						case E_REMONTE_RES.E_OK:
 							Fin	= true;
 							break;
@@ -1941,6 +1999,15 @@ namespace VELVETEC
 				} // lock
 			}while(Fin == false);
 			REMONTE_FULL=false;
+			if (Status == E_REMONTE_RES.E_TO)
+			{
+				frmMain.Connexion_RS232.Send_Trame(LORDATOR.FCT_TRAME.PARAM_OFF());
+				LORDATOR.ACTION_BD.REMONTE_RESEAU	= false;
+				EXEC_UI(delegate {
+					MessageBox.Show(this,strtxtTOCOMRS232, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					DialogResult	= DialogResult.No;
+				});
+			}
 		}
 
 		public void Remonte_Reseau(frmMainSite MainSite)
@@ -2026,6 +2093,7 @@ namespace VELVETEC
 				System.Threading.Thread.Sleep(1);
 			} while(Fin == false);
 
+			EXEC_UI(delegate {
 			switch (Status)
 			{
 				// Only the end state has a branch. A cancelled run closes the loop with no
@@ -2035,6 +2103,7 @@ namespace VELVETEC
 					DialogResult	= DialogResult.OK;
 					break;
 			}
+			});
 			return;
 		}
 
