@@ -294,11 +294,17 @@ namespace VELVETEC.ConfigProjet
 				// The direct link is opened only after the queue is filled; any exception in this
 				// block is reported as a non-unique order.
 				frmMain.Connexion_RS232.ConnectionDirect();
-				Com.AdressageReseau();
-				Com.ShowDialog();
-				Com.Dispose();
+				try
+				{
+					Com.AdressageReseau();
+					Com.ShowDialog();
+				}
+				finally
+				{
+					Com.Dispose();
+					frmMain.Connexion_RS232.CloseConnectionDirect();
+				}
 				Com=null;
-				frmMain.Connexion_RS232.CloseConnectionDirect();
 				this.Close();
 			}
 			catch
