@@ -344,8 +344,10 @@ namespace VELVETEC
 			}
 			Cursor.Current = Cursors.Default;
 			// Closing the wait dialog ends ShowDialog in the click handler, which then reads
-			// ColPaquetTrames. This call comes from the worker thread, not the UI thread.
-			Attente.Close();
+			// ColPaquetTrames. The close is posted to the UI thread once the dialog window exists.
+			frmAttente Fenetre = Attente;
+			do {} while (!Fenetre.IsHandleCreated);
+			Fenetre.BeginInvoke(new MethodInvoker(Fenetre.Close));
 		}
 
 		private void btnAdressage_Click(object sender, System.EventArgs e)
