@@ -1052,7 +1052,7 @@ namespace VELVETEC
 			Com_RS232=new COM_RS232();
 
 			// The thread must start before ShowDialog blocks. PREPARE_CHARGE ends the modal wait
-			// only once Attente is non-null.
+			// only once Attente is non-null and its window exists.
 			Thread thread=new Thread(new ThreadStart(PREPARE_CHARGE));
 			thread.Start();
 
@@ -1071,18 +1071,18 @@ namespace VELVETEC
 
 		/// <summary>
 		/// Runs on a worker thread started before Attente is created. It spins until the UI thread
-		/// has assigned the wait dialog, queues the emitter frame packet and then the receiver
-		/// packet in that order, and then closes the dialog. That close is what lets ShowDialog
-		/// return in the caller.
+		/// has assigned the wait dialog and its window exists, queues the emitter frame packet and
+		/// then the receiver packet in that order, and then has the UI thread close the dialog.
+		/// That close is what lets ShowDialog return in the caller.
 		/// </summary>
 		private void PREPARE_CHARGE()
 		{
-			while (Attente==null)
+			while (Attente==null || !Attente.IsHandleCreated)
 			{}
 
 			Com_RS232.ColPaquetTrames.Enqueue(Bar.CONFIGURATION_BASE_EMISSION());
 			Com_RS232.ColPaquetTrames.Enqueue(Bar.CONFIGURATION_BASE_RECEPTION());
-			Attente.Close();
+			Attente.BeginInvoke(new MethodInvoker(Attente.Close));
 		}
 
 		/// <summary>
@@ -1152,6 +1152,7 @@ namespace VELVETEC
 			// Dé connection de l'event
 			frmMain.Connexion_RS232.Connexion_OK-=new frmConnexionLocale.CONNEXION_OK(ConnexionRS232_OPEN);
 			frmMain.Connexion_RS232.Connexion_Closed-=new frmConnexionLocale.CONNEXION_CLOSED(ConnexionRS232_CLOSED);
+			frmMain.Connexion_RS232.Trame_RX-=new frmConnexionLocale.TRAME_RX(TrameRX);
 		}
 
 		protected void MAJ_RES_LOC()
