@@ -1239,17 +1239,18 @@ namespace VELVETEC
 
 		/// <summary>
 		/// Runs on a worker thread while the wait dialog is modal. It spins until the form has
-		/// assigned Attente, then queues the configuration frame and closes the dialog. The caller
-		/// must create Attente, and must not set it back to null before ShowDialog returns.
+		/// assigned Attente and its window exists, then queues the configuration frame and has the
+		/// UI thread close the dialog. The caller must create Attente, and must not set it back to
+		/// null before ShowDialog returns.
 		/// </summary>
 		void PREPARE_CHARGE()
 		{
 			do
 			{
 
-			}while(Attente == null);
+			}while(Attente == null || !Attente.IsHandleCreated);
 			Com_RS232.ColPaquetTrames.Enqueue(CS.CONFIGURATION_BASE());
-			Attente.Close();
+			Attente.BeginInvoke(new MethodInvoker(Attente.Close));
 		}
 
 		private void btnRemonteHeure_Click(object sender, System.EventArgs e)
