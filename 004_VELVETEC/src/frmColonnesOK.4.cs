@@ -245,7 +245,7 @@ namespace VELVETEC
                         // Case 6: card 1 cannot be shared here, so D1's remainder gets card 1
                         // alone and D2 gets card 2 alone.
                         lblD1H0.Tag = new TAG_CARTE(Adr_Reception[0], LORDATOR.TYPE_CARTE.RECEPTION_H0, LORDATOR.TYPE_D.RECEPTION, 8);
-                        lblD1H1.Tag = new TAG_CARTE(Adr_Reception[1], LORDATOR.TYPE_CARTE.RECEPTION_H1, LORDATOR.TYPE_D.RECEPTION, p_NB_F_D1 - 8);
+                        lblD1H1.Tag = new TAG_CARTE(Adr_Reception[1], LORDATOR.TYPE_CARTE.RECEPTION_C2_H0, LORDATOR.TYPE_D.RECEPTION, p_NB_F_D1 - 8);
                         lblD2H0.Tag = new TAG_CARTE(Adr_Reception[2], LORDATOR.TYPE_CARTE.RECEPTION_H2, LORDATOR.TYPE_D.RECEPTION, p_NB_F_D2);
                         lblD1H0.Text = "R " + (Adr_Reception[0] * 2 + 600).ToString() + " A ";
                         lblD1H1.Text = "R " + (Adr_Reception[1] * 2 + 600).ToString() + " A ";

@@ -209,6 +209,19 @@ namespace MIRADOR.Tests
 		}
 
 		[Fact]
+		public void DeuxCotesReceptionDe10Et6FaisceauxOntChacunLeursCartes()
+		{
+			frmColonnesOK F = Colonnes();
+			F.AJOUTER();
+			Colonne(F, 0);
+			Cote(F, 1, 1, 10, 0);
+			Cote(F, 2, 1, 6, 0);
+			F.Close();
+			// D1 : la carte 0 (moitié A) et la carte 1 seule ; D2 : la carte 2
+			Assert.Equal("5|7|9", Lignes("COLONNES", "TYPE_C_D1_H0,TYPE_C_D1_H1,TYPE_C_D2_H0", ""));
+		}
+
+		[Fact]
 		public void UneZoneDejaPriseParUneAutreColonnePourLeMemeTypeEstRefusee()
 		{
 			frmColonnesOK F = Colonnes();
