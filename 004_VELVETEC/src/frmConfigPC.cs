@@ -716,7 +716,6 @@ namespace VELVETEC
             }
             frmMain.PS.C_MODEM.AT_Init = txtATInit.Text;
             frmMain.PS.C_MODEM.AutoCom_Enabled = chkAutoCom.Checked;
-            frmMain.PS.C_MODEM.AutoCom_Enabled = cboAutoComDigit.Enabled;
             // A digit must be selected. The list is DropDownList, so with no selection Text is
             // empty, short.Parse throws, and the save never reaches SVG_Param or Close.
             frmMain.PS.C_MODEM.Autocom_Digit = short.Parse(cboAutoComDigit.Text);

@@ -90,6 +90,7 @@ namespace MIRADOR.Tests
 				Dialogues.Champ<ComboBox>(f, "cboBitsDonneesCD").SelectedItem = "7";
 				Dialogues.Champ<ComboBox>(f, "cbobitArretCD").SelectedItem = "2";
 				Dialogues.Champ<ComboBox>(f, "cboPariteCD").SelectedIndex = 1;		// Impaire
+				Dialogues.Champ<CheckBox>(f, "chkAutoCom").Checked = true;			// dans le panneau modem, grisé
 				Dialogues.Appel(f, "btnOK_Click", null, EventArgs.Empty);
 			});
 			Dialogues.Appel(Main, "mnuConfigPC_Click", Main, EventArgs.Empty);
@@ -98,6 +99,7 @@ namespace MIRADOR.Tests
 			Assert.Equal(3, P.C_Cable_Direct.PortCom);
 			Assert.Equal("38400,o,7,2", P.C_Cable_Direct.settings.ToString());
 			Assert.Equal(frmMain.PS.C_MODEM.settings.ToString(), P.C_MODEM.settings.ToString());
+			Assert.True(P.C_MODEM.AutoCom_Enabled);
 			Assert.Equal("MIRADOR.fr", P.Langue.Langue);
 
 			// au redémarrage, le panneau série ouvre le port avec ces réglages
