@@ -580,6 +580,8 @@ namespace VELVETEC
 			myTraceLog=new System.IO.FileStream(Application.StartupPath +"\\logRS232.txt",FileMode.Create);
 			myListener=new System.Diagnostics.TextWriterTraceListener(myTraceLog);
 
+			try
+			{
 			do
 			{
 				lock(this)
@@ -867,6 +869,9 @@ namespace VELVETEC
 				Thread.Sleep(3);
 
 			} while (!Fin & !CloseConnexion);   // Correction 2006.04.11 --> on ne ferme plus la connexion à la réception 
+
+			}
+			catch{}
 
 			// The receive thread loops forever, so it is stopped here.
 			t.Abort();
