@@ -55,8 +55,7 @@ namespace VELVETEC
 			this.Type_Carte = Type_Carte;
 			MAJ_RES_LOC();
 
-			// These handlers are never removed in Dispose, so frmMain.Connexion_RS232 keeps this
-			// control referenced.
+			// Dispose removes these handlers.
 			frmMain.Connexion_RS232.Connexion_OK += new frmConnexionLocale.CONNEXION_OK(ConnexionRS232_OPEN);
 			frmMain.Connexion_RS232.Connexion_Closed += new frmConnexionLocale.CONNEXION_CLOSED(ConnexionRS232_CLOSED);
 
@@ -113,6 +112,8 @@ namespace VELVETEC
 				{
 					components.Dispose();
 				}
+				frmMain.Connexion_RS232.Connexion_OK -= new frmConnexionLocale.CONNEXION_OK(ConnexionRS232_OPEN);
+				frmMain.Connexion_RS232.Connexion_Closed -= new frmConnexionLocale.CONNEXION_CLOSED(ConnexionRS232_CLOSED);
 				// Com_RS232 and Attente are set only while a transfer is in progress, so they are
 				// null here otherwise.
 				if (Com_RS232 != null)

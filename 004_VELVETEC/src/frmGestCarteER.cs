@@ -259,6 +259,7 @@ namespace VELVETEC
 			{
                 PropER.IHM_CLASS();
                 pnlParam.Controls.Clear();
+                PropER.Dispose();
                 pnlParam.Visible = false;
             }
             pnlParam.Visible = false;
