@@ -185,7 +185,8 @@ namespace VELVETEC
 		private void frmLangue_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Closing from the title bar also applies the current selection.
-			btnOk_Click(null,null);
+			if(DialogResult!=DialogResult.OK)
+				btnOk_Click(null,null);
 		}
 	}
 }
