@@ -1083,7 +1083,7 @@ namespace VELVETEC
 					
 					ConnectDB.Open();
 					// Jet syntax takes the new password first and the old one second.
-					OleDbCommand Com = new OleDbCommand("ALTER DATABASE PASSWORD  "+NewPW.PassWord+" "+PasswordFactory,ConnectDB);
+					OleDbCommand Com = new OleDbCommand("ALTER DATABASE PASSWORD  ["+NewPW.PassWord+"] ["+PasswordFactory+"]",ConnectDB);
 					
 					try
 					{
@@ -1094,6 +1094,9 @@ namespace VELVETEC
 					{
 						Cursor.Current = Cursors.Default;
 						MessageBox.Show(OleEx.Message);
+						ConnectDB.Close();
+						Com.Dispose();
+						return;
 					}
 					ConnectDB.Close();
 					
@@ -1286,9 +1289,13 @@ namespace VELVETEC
 						true);
 					((frmMainSite)this.ActiveMdiChild).SAVE = false;
 				}
-				catch{}
+				catch (Exception ex)
+				{
+					MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					return;
+				}
 			}
-			// Save is disabled whether or not the copy succeeded.
+			// Save is disabled once the copy has succeeded.
 			mnuSave.Enabled = false;
 			tbar.Buttons[2].Enabled = false;
 

@@ -34,6 +34,12 @@ namespace MIRADOR.Tests
 			Repondre(f => f.DialogResult = Resultat);
 		}
 
+		/// <summary>Oublie les réponses qu'aucune boîte n'a prises.</summary>
+		public static void Oublier()
+		{
+			Reponses.Clear();
+		}
+
 		private static void Tick(object sender, EventArgs e)
 		{
 			Traitees.RemoveAll(f => !f.Visible);

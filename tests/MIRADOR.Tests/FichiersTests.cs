@@ -160,6 +160,23 @@ namespace MIRADOR.Tests
 			Assert.NotNull(Fils);
 			Fils.Close();
 			Assert.False(SOuvre(Chemin, Base.MotDePasseUsine));
+
+			// un mot de passe de plusieurs mots ; deux réponses pour d'éventuels messages d'erreur
+			Chemin = Fichier(false);
+			RepondreFichier(Dialogues.Champ<SaveFileDialog>(Main, "SvgDiag"), Chemin);
+			Dialogues.Repondre(f =>
+			{
+				Dialogues.Champ<TextBox>(f, "txtPassWord").Text = "mot de passe";
+				Dialogues.Champ<Button>(f, "btnOk").PerformClick();
+			});
+			Dialogues.Repondre(DialogResult.OK);
+			Dialogues.Repondre(DialogResult.OK);
+			Dialogues.Appel(Main, "mnuNew_Click", null, EventArgs.Empty);
+			Dialogues.Oublier();
+			Fils = Fenetre(Chemin);
+			Assert.NotNull(Fils);
+			Fils.Close();
+			Assert.True(SOuvre(Chemin, "mot de passe"));
 		}
 
 		[Fact]
