@@ -45,7 +45,7 @@ namespace VELVETEC
             this.Conf.SetDataSource(dataconf);
 
             // Fermer Attente débloque ShowDialog dans le constructeur : ce doit rester la dernière étape.
-            Attente.Close();
+            Attente.BeginInvoke(new System.Windows.Forms.MethodInvoker(Attente.Close));
         }
 
         /// <summary>

@@ -55,11 +55,12 @@ namespace VELVETEC
             thread = new Thread(new ThreadStart(Fill_DataSet));
             thread.Priority = ThreadPriority.Highest;
 
-            thread.Start();
+            Attente.Shown += delegate { thread.Start(); };
 
             
             // ShowDialog blocks this constructor until the wait dialog is closed, so AfficheReport
-            // below runs only after that, while the data is loaded on the thread started above.
+            // below runs only after that, while the data is loaded on the thread started once it
+            // shows.
             Attente.ShowDialog(this);
 
             this.AfficheReport();
@@ -188,6 +189,7 @@ namespace VELVETEC
         private Queue Col_Event;
         private System.ComponentModel.Container components = null;
         private string ETAT_ALARME = "";
+        private Exception ErreurChargement = null;
 
         #endregion
 
@@ -221,9 +223,16 @@ namespace VELVETEC
             thread = new Thread(new ThreadStart(Fill_DataSet));
             thread.Priority = ThreadPriority.Highest;
 
-            thread.Start();
+            Attente.Shown += delegate { thread.Start(); };
 
             Attente.ShowDialog(this);
+
+            if (ErreurChargement != null)
+            {
+                Attente.Dispose();
+                Cursor.Current = Cursors.Default;
+                throw new InvalidOperationException(ErreurChargement.Message, ErreurChargement);
+            }
 
             CRV.ReportSource = Histo;
             CRV.Zoom(1);
@@ -246,6 +255,8 @@ namespace VELVETEC
         /// </summary>
         private void Fill_DataSet()
         {
+            try
+            {
             this.Init_Table_In_Ram();
 
             DataSet = new VELVETEC.Reports.DataHisto();
@@ -585,7 +596,15 @@ namespace VELVETEC
 
             // Closing Attente unblocks ShowDialog in the constructor, so this must stay the last
             // step.
-            Attente.Close();
+            }
+            catch (Exception exc)
+            {
+                ErreurChargement = exc;
+            }
+            finally
+            {
+                Attente.BeginInvoke(new MethodInvoker(Attente.Close));
+            }
         }
 
         #endregion
