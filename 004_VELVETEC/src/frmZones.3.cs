@@ -307,9 +307,9 @@ namespace VELVETEC
             // packets in that same order.
             this.Com_RS232.ColPaquetTrames.Enqueue(this.Bar.CONFIGURATION_BASE_EMISSION());
             this.Com_RS232.ColPaquetTrames.Enqueue(this.Bar.CONFIGURATION_BASE_RECEPTION());
-            // Close is called from this worker thread, not marshalled to the UI thread. It makes
-            // ShowDialog return in the click handler.
-            this.Attente.Close();
+            // Close is marshalled to the UI thread, so it runs inside the modal loop of ShowDialog
+            // and makes ShowDialog return in the click handler.
+            this.BeginInvoke(new MethodInvoker(delegate { this.Attente.Close(); }));
         }
 
         private void frmZones_Closing(object sender, CancelEventArgs e)
@@ -328,6 +328,7 @@ namespace VELVETEC
             // The link handlers are only removed once the form is really closing.
             frmMain.Connexion_RS232.Connexion_OK -= new frmConnexionLocale.CONNEXION_OK(this.ConnexionRS232_OPEN);
             frmMain.Connexion_RS232.Connexion_Closed -= new frmConnexionLocale.CONNEXION_CLOSED(this.ConnexionRS232_CLOSED);
+            frmMain.Connexion_RS232.Trame_RX -= new frmConnexionLocale.TRAME_RX(this.TrameRX);
         }
 
         private void frmZones_Load(object sender, EventArgs e)
