@@ -67,8 +67,8 @@ namespace OwnerBoxes
 			lbl.Left = 0;
 			pnl.Controls.Add(lbl);
 			// Indexes board 0, so an empty Carte_Synthese array throws here. The panel is sized
-			// from the label width plus one row's width.
-			pnl.Width = lbl.Width + this.Carte_Synthese[0].Relais.Width - 112;
+			// to reach the right edge of a row.
+			pnl.Width = this.Carte_Synthese[0].Relais.Left + this.Carte_Synthese[0].Relais.Width;
 			// Any move of the panel hides it, so it only shows while it keeps its original
 			// position.
 			pnl.LocationChanged += new EventHandler(LocationChanged);
