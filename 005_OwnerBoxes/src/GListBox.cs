@@ -87,9 +87,9 @@ namespace OwnerBoxes
 			e.DrawFocusRectangle();
 			GListBoxItem it;
 			Rectangle rect = e.Bounds;
-			// Reads the image list before the try block, so if ListImage was never set, every item
-			// draw throws NullReferenceException outside the catch.
-			Size iconSize=_imageList.ImageSize;
+			// Reads the image list size before the try block; if ListImage was never set, an empty
+			// size is used.
+			Size iconSize=(_imageList!=null)?_imageList.ImageSize:Size.Empty;
 			try
 			{	
 				// A failed cast (an item that is not a GListBoxItem) or an Index of -1 throws; the
