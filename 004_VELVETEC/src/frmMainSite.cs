@@ -1043,7 +1043,7 @@ namespace VELVETEC {
 			// Attente is created before the worker starts, which closes it when done.
 			Attente = new frmAttente(frmMain.LocRM.GetString("txtWaitBeforeTransferts"));
 			Thread Th_PrepareCharge = new System.Threading.Thread(new ThreadStart(PREPARE_CHARGE));
-			Th_PrepareCharge.Start();
+			Attente.Shown += delegate { Th_PrepareCharge.Start(); };
 			Attente.ShowDialog(this);
 			Attente.Dispose();
 			Attente = null;
@@ -1165,7 +1165,7 @@ namespace VELVETEC {
 			}
 			// Closing Attente releases the modal wait in mnuParamReseau_Click, which then calls
 			// Charge on the filled queue.
-			Attente.Close();
+			Attente.BeginInvoke(new MethodInvoker(Attente.Close));
 		}
 
 		private void frmMainSite_Activated(object sender, System.EventArgs e) {
@@ -1422,7 +1422,7 @@ namespace VELVETEC {
 			if (Com_RS232.ShowDialog() == DialogResult.OK){
 				Attente = new frmAttente(frmMain.LocRM.GetString("txtmsgAttenteBuiltReseau"));
 				Thread Th_Extract = new System.Threading.Thread(new ThreadStart(EXTRACT_RESEAU_COMPLET));
-				Th_Extract.Start();
+				Attente.Shown += delegate { Th_Extract.Start(); };
 				Attente.ShowDialog(this);
 				Attente.Dispose();
 				Attente = null;
@@ -1503,7 +1503,7 @@ namespace VELVETEC {
 			ACTION_BD.REMONTE_RESEAU = false;
 			// Closing Attente ends the modal ShowDialog in REMONTE_RESEAU. Without it the UI
 			// thread stays blocked.
-			Attente.Close();
+			Attente.BeginInvoke(new MethodInvoker(Attente.Close));
 		}
 
 		/// <summary>
