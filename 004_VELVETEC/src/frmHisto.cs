@@ -238,6 +238,7 @@ namespace VELVETEC
 				// Yields the rest of the time slice between state checks.
 				Thread.Sleep(0);
 			} while(!STOP & !ANNULER);
+			frmMain.Connexion_RS232.Trame_RX -= new frmConnexionLocale.TRAME_RX(Connexion_RS232_Trame_RX);
 
 			if(Etat == ETAT.E_TO)
 				System.Windows.Forms.MessageBox.Show(frmMain.LocRM.GetString("txtTOCOMRS232"));
