@@ -90,7 +90,7 @@ namespace System.Data.OleDb
 			}
 		}
 
-		// The password lives in the stand-in's own one-row table MSysPassword (see 001_LORDATOR/ref.sql).
+		// The password lives in the stand-in's own one-row table MSysPassword (see LORDATOR/ref.sql).
 		private static string LireMotDePasse(SqliteConnection Connexion)
 		{
 			using (SqliteCommand Commande = new SqliteCommand("SELECT PW FROM MSysPassword", Connexion))
