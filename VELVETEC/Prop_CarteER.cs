@@ -346,9 +346,8 @@ namespace VELVETEC
 			Cursor.Current = Cursors.Default;
 			// Closing the wait dialog ends ShowDialog in the click handler, which then reads
 			// ColPaquetTrames. The close is posted to the UI thread once the dialog window exists.
-			frmAttente Fenetre = Attente;
-			do {} while (!Fenetre.IsHandleCreated);
-			Fenetre.BeginInvoke(new MethodInvoker(Fenetre.Close));
+			do {} while (!Attente.IsHandleCreated);
+			Attente.BeginInvoke(new MethodInvoker(Attente.Close));
 		}
 
 		private void btnAdressage_Click(object sender, System.EventArgs e)
