@@ -69,15 +69,13 @@ namespace LORDATOR
             {
               oCmd.ExecuteNonQuery(); 
             }
-            catch(OleDbException e)
+            catch(OleDbException)
             {
-              // Only a duplicate-key error on CLIENTS, SITES or RESEAUX aborts the batch; any
-              // other failure skips to the next statement.
-              if (e.ErrorCode == -2147467259 &  // erreur:  clé en double
-                 (NameTable=="CLIENTS"   
+              // Any error on CLIENTS, SITES or RESEAUX (a duplicate key or another) aborts the
+              // batch; on other tables a failure skips to the next statement.
+              if (NameTable=="CLIENTS"   
               |   NameTable=="SITES"
               |   NameTable=="RESEAUX"
-                 )
                  )
               {
                 // The empty message carries nothing; callers such as CREATE_RECORD and RENAME only

@@ -165,11 +165,12 @@ namespace LORDATOR
             return 0;
         }
         /// <summary>
-        /// Only 2-byte frames pass the length check, yet indices 2 to 4 are then read.
+        /// Returns 1 on a wrong length and leaves Passerelle unchanged; only 5-byte frames are
+        /// decoded, from bytes 2 (high) to 4 (low).
         /// </summary>
         public static short Trame_Passerelle(byte[] Trame_Passerelle, ref int Passerelle)
         {
-            if (Trame_Passerelle.Length != 2)
+            if (Trame_Passerelle.Length != 5)
                 return 1;
             Passerelle = (int)(Trame_Passerelle[2] * Math.Pow(16, 4) + Trame_Passerelle[3] * Math.Pow(16, 2) + Trame_Passerelle[4]);
             return 0;
@@ -195,14 +196,14 @@ namespace LORDATOR
             }
         }
         /// <summary>
-        /// Compares write bytes 4..7 with supervisor bytes 5..8; the supervisor frame is offset by
-        /// one position.
+        /// Compares write bytes 4..6 (day, month, year of the 7-byte date frame) with supervisor
+        /// bytes 5..7; the supervisor frame is offset by one position.
         /// </summary>
         public static short COMPARE_DATE(byte[] Trame_Infos_Superviseur, byte[] Trame_Consigne)
         {
             try
             {
-                for (int i = 4; i < 8; i++)
+                for (int i = 4; i < 7; i++)
                 {
                     if (Trame_Infos_Superviseur[i + 1] != Trame_Consigne[i])
                         return 1;

@@ -204,6 +204,20 @@ namespace VELVETEC
 			lblTypeCarte.Text=Carte_Aucune;
 		}
 
+		/// <summary>
+		/// Hands a change of the window (its labels, buttons, messages, the connection events) from
+		/// the connection and receive threads to the thread that owns it, without waiting, so
+		/// lock(this) is never held while waiting for that thread; on this thread when the window
+		/// has no handle.
+		/// </summary>
+		private void EXEC_UI(MethodInvoker Methode)
+		{
+			if (InvokeRequired && IsHandleCreated)
+				BeginInvoke(Methode);
+			else
+				Methode();
+		}
+
 
 		/// <summary>
 		/// Nettoyage des ressources utilisées.
@@ -603,7 +617,7 @@ namespace VELVETEC
 						//	Initialisation puis demande le type de carte
 						//
 						case A_CONNECT.E_INIT:
-							lblTypeConnect.Text=strTentativeConnect;
+							EXEC_UI(delegate { lblTypeConnect.Text=strTentativeConnect; });
 
 							try
 							{
@@ -645,7 +659,7 @@ namespace VELVETEC
 								catch
 								
 								{
-									MessageBox.Show(this,strPortOccupe);
+									EXEC_UI(delegate { MessageBox.Show(this,strPortOccupe); });
 									Fin =true;
 									break;
 								}
@@ -686,7 +700,7 @@ namespace VELVETEC
 									NbReiteration++;
 									if (NbReiteration >= NbMaxReiteration)
 									{
-										lblTypeConnect.Text=strEchecConnect;  
+										EXEC_UI(delegate { lblTypeConnect.Text=strEchecConnect; });
 										Fin=true;
 									}
 									else
@@ -709,6 +723,7 @@ namespace VELVETEC
 							{
 								if (tabTrame_RX[0] == ' ' ) 
 								{
+									EXEC_UI(delegate {
 									switch (Type_Carte)
 									{
 										case TYPE_CARTE_COM.CARTE_AUCUNE: lblTypeCarte.Text=Carte_Aucune; break;
@@ -717,10 +732,11 @@ namespace VELVETEC
 										case TYPE_CARTE_COM.CARTE_SYNTHESE: lblTypeCarte.Text=Carte_Synthese; break;
 										case TYPE_CARTE_COM.CARTE_SYNTHESE_AUX: lblTypeCarte.Text=Carte_Synthese_Aux; break;
 									}
+									});
 
 									if (LORDATOR.FCT_TRAME.Trame_ID(tabTrame_RX,ref ID_Carte) == 0)
 									{
-										lblIDCarte.Text=ID_Carte.ToString();
+										EXEC_UI(delegate { lblIDCarte.Text=ID_Carte.ToString(); });
 										
 										ComRS232.Output=REQ_PASSERELLE();
 										myListener.WriteLine( System.DateTime.Now.ToString()+ "-->Envoie : " + REQ_PASSERELLE() ) ;
@@ -730,7 +746,7 @@ namespace VELVETEC
 									}
 									else
 									{
-										lblIDCarte.Text=ID_Carte.ToString();
+										EXEC_UI(delegate { lblIDCarte.Text=ID_Carte.ToString(); });
 									}
 
 								}
@@ -742,7 +758,7 @@ namespace VELVETEC
 									NbReiteration++;
 									if (NbReiteration >= NbMaxReiteration)
 										{
-											lblTypeConnect.Text= strEchecConnect;
+											EXEC_UI(delegate { lblTypeConnect.Text= strEchecConnect; });
 											Fin=true;
 										}
 										else
@@ -774,7 +790,7 @@ namespace VELVETEC
 
 							if ((Error == ca) | (TO_Abs_RX==0))
 							{
-								lblTypeConnect.Text=frmMain.LocRM.GetString (  "txtDeconnexion" );
+								EXEC_UI(delegate { lblTypeConnect.Text=frmMain.LocRM.GetString (  "txtDeconnexion" ); });
 								Fin=true;
 							}
 						break;
@@ -794,7 +810,7 @@ namespace VELVETEC
 								catch
 								
 								{
-									MessageBox.Show(strPortOccupe);
+									EXEC_UI(delegate { MessageBox.Show(strPortOccupe); });
 									Fin =true;
 									break;
 								}
@@ -823,6 +839,7 @@ namespace VELVETEC
 									}
 
 									// MAJ etat carte et lance la trame de config
+									EXEC_UI(delegate {
 									lblEtat.BackColor = System.Drawing.Color.Chartreuse; 
 									if (CONNECT_FORCE)
 									{   
@@ -836,6 +853,7 @@ namespace VELVETEC
 									}
 									if (onConnexion_OK!=null)
 										onConnexion_OK(Type_Carte,ID_Carte);
+									});
 									// From here on, frames go to Trame_RX instead of the internal
 									// queue.
 									Bloque_Event_Trame = false;
@@ -850,7 +868,7 @@ namespace VELVETEC
 									NbReiteration++;
 									if (NbReiteration >= NbMaxReiteration)
 									{
-										lblTypeConnect.Text= strEchecConnect;
+										EXEC_UI(delegate { lblTypeConnect.Text= strEchecConnect; });
 										Fin=true;
 									}
 									else
@@ -879,6 +897,9 @@ namespace VELVETEC
 
 			myListener.Close();
 
+			// The rest runs on the window's thread, in this order, once it gets there; the
+			// buttons that start the next connection come back last.
+			EXEC_UI(delegate {
 			if (onConnexion_Closed!=null)
 				onConnexion_Closed();
 
@@ -904,6 +925,7 @@ namespace VELVETEC
 			btnDeconnexion.Enabled=false;
 			btnConnexion.Enabled=true;
 			btnConnectLocale.Enabled=true;
+			});
 		}
 
 
@@ -952,8 +974,10 @@ namespace VELVETEC
 						myListener.Flush();
 						if (REQ_CONNECT_LOCALE)
 						{
+							EXEC_UI(delegate {
 							if (onConnexion_Closed!=null)
 								onConnexion_Closed();
+							});
 						
 							Bloque_Event_Trame = true;
 							string strEchape=new string(Escape,1);
@@ -963,7 +987,7 @@ namespace VELVETEC
 							myListener.Flush();
 							CONNECT_FORCE=true; 
 							Pause_Main=cstPause_Main;
-							Msg.Hide();
+							EXEC_UI(delegate { Msg.Hide(); });
 							Auto=A_CONNECT.E_WAIT_END_PAUSE;
 						}
 					}

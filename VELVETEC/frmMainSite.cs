@@ -1233,11 +1233,11 @@ namespace VELVETEC {
 		}
 		/// <summary>
 		/// Non-empty passwords are wrapped in brackets for the ALTER DATABASE statement. Null or
-		/// empty input is returned unchanged.
+		/// empty input gives NULL, Jet's word for no password.
 		/// </summary>
 		private static string PASSWORD_SQL(string PassWord){
 			if (PassWord == null || PassWord == ""){
-				return PassWord;
+				return "NULL";
 			}
 			return "[" + PassWord + "]";
 		}
@@ -1271,6 +1271,10 @@ namespace VELVETEC {
 				catch (OleDbException AccesEx){
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 					System.Windows.Forms.MessageBox.Show(AccesEx.Message);
+					// The password is unchanged: the window stays on its working connection.
+					ConnectDB.Close();
+					ConnectDB = Precedente;
+					return;
 				}
 				ConnectDB.Close();
 				ConnectDB = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConnectDB.DataSource + ";Jet OLEDB:Database Password="+ Fr.NewPassWord +"");
@@ -1811,6 +1815,10 @@ namespace VELVETEC {
 				Main.tbar.Buttons[12].Enabled = false;
 				Main.mnuPrint.Enabled = false;
 				Main.tbar.Buttons[14].Enabled = false;
+				Main.mnuExport.Enabled = false;
+				Main.tbar.Buttons[16].Enabled = false;
+				Main.mnuImport.Enabled = false;
+				Main.tbar.Buttons[15].Enabled = false;
 				Main.mnuCopier.Enabled = false;
 				Main.tbar.Buttons[17].Enabled = false;
 				Main.mnuColler.Enabled = false;
@@ -1917,6 +1925,8 @@ namespace VELVETEC {
 				DataRow[] DRow = DS.Tables["ZONES"].Select("","ID ASC");
 				int  I = 0;
 				TimingZones TZ ;
+				// Any barrier of any zone with a zero step keeps the flag set.
+				this.OneTpsZero = false;
 				for(int i = 0; i<DRow.Length ; i++){
 					Barriere.IDBarriere = (int)DRow[i]["IDB1"];
 					Barriere.RECUP_RECORD();
@@ -1938,9 +1948,6 @@ namespace VELVETEC {
 					if ((TZ.RisqueFaisceau ==0) | (TZ.RisqueFaisceauBas ==0) | (TZ.RisqueMasquage ==0)){
 						this.OneTpsZero = true;
 					}
-					else{
-						this.OneTpsZero = false;					
-					}
 					I++;
 					// IDB2 equal to 0 means the zone has no second barrier, so only row A is
 					// shown.
@@ -1957,9 +1964,6 @@ namespace VELVETEC {
 						pnlTiming.Controls.Add(TZ);
 						if ((TZ.RisqueFaisceau ==0) | (TZ.RisqueFaisceauBas ==0) | (TZ.RisqueMasquage ==0)){
 							this.OneTpsZero = true;
-						}
-						else{
-							this.OneTpsZero = false;					
 						}
 						I++;
 					}

@@ -298,14 +298,20 @@ namespace VELVETEC
 
 		/// <summary>
 		/// Runs on every close, whichever button is used, and writes all three fields back before
-		/// saving the record. Each text must parse: the first two as a byte (0 to 255), the last as
-		/// an Int32.
+		/// saving the record. The two lists hold bytes (0 to 255); a base that is not an Int32
+		/// (blank or not a number) keeps the form open until corrected.
 		/// </summary>
 		private void frmTimings_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			int BaseCalcul;
+			if (!System.Int32.TryParse(this.txtBaseCalculTETS.Text, out BaseCalcul))
+			{
+				e.Cancel = true;
+				return;
+			}
 			frmMainSite.ReseauCourant.BitRate = System.Byte.Parse(this.cboBitRate.Text);
 			frmMainSite.ReseauCourant.PERIODE_TIMING = System.Byte.Parse(this.cboPeriodeTiming.Text);
-			frmMainSite.ReseauCourant.CALCUL_TPS_E_TS = System.Int32.Parse(this.txtBaseCalculTETS.Text);
+			frmMainSite.ReseauCourant.CALCUL_TPS_E_TS = BaseCalcul;
 			((LORDATOR.ACTION_BD)frmMainSite.ReseauCourant).UPDATE_RECORD();
 		}
 	}

@@ -281,10 +281,14 @@ namespace VELVETEC.ConfigProjet
 		{
 			try
 			{
-				COM_RS232 Com = new COM_RS232();
-				// Sort uses the localized column name set in the constructor; rows with equal
-				// Ordre come out in no order fixed by this code.
+				// Sort uses the localized column name set in the constructor. Equal orders are then
+				// neighbours: one repeated (the default 0 left on several rows included) goes to the
+				// catch below before anything is sent.
 				DataRow[] Res = T.Select("", "[" + frmMain.LocRM.GetString("txtOrdreAdressage") + "] ASC");
+				for (int i = 1; i < Res.Length; i++)
+					if (Res[i][3].Equals(Res[i - 1][3]))
+						throw new ConstraintException();
+				COM_RS232 Com = new COM_RS232();
 				foreach(DataRow Row in Res)
 				{
 					// Column 2 is Adresse, held as short, so it is unboxed as short before

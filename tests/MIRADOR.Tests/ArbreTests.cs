@@ -231,6 +231,8 @@ namespace MIRADOR.Tests
 			Dialogues.Appel(Main, "mnuSup_Click", null, EventArgs.Empty);
 			Assert.EndsWith(frmMain.LocRM.GetString("txtMsgDelReseau"), Dialogues.Vues.Last());
 			Assert.Equal(new string[] { "Dupont/Lyon/Sud" }, Feuilles(Site.tvClient.Nodes).ToArray());
+			// plus de réseau choisi : ni import ni export
+			Assert.False(Main.mnuImport.Enabled || Main.mnuExport.Enabled);
 			Assert.Equal(new string[] { "Sud" }, Valeurs("SELECT ID FROM RESEAUX"));
 			Assert.Empty(Valeurs("SELECT IDRESEAU FROM CARTES_SYNTHESE"));
 

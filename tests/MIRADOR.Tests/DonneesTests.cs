@@ -42,6 +42,16 @@ namespace MIRADOR.Tests
 			Assert.Equal(7, FCT_TRAME.READ_TPS_MULT_ESCARGOT(Lue, 5));
 			bool[] Disq = FCT_TRAME.READ_DISQ_FORCEE(FCT_TRAME.WRITE_DISQ_FORCEE(0x81));
 			Assert.True(Disq[0] && Disq[7] && !Disq[1]);
+
+			// la date écrite (jour, mois, année) se retrouve dans les infos superviseur, un octet plus loin
+			byte[] Date = FCT_TRAME.TRAME_WRITE_HORODATAGE(300, new System.DateTime(2026, 12, 17, 10, 20, 30), 4)[2].TRAME_WRITE;
+			byte[] Infos = new byte[8];
+			System.Array.Copy(Date, 3, Infos, 4, 4);
+			Assert.Equal(0, FCT_TRAME.COMPARE_DATE(Infos, Date));
+			// la réponse passerelle : 5 octets, adresse sur les octets 2 à 4
+			int Passerelle = 0;
+			Assert.Equal(0, FCT_TRAME.Trame_Passerelle(new byte[] { 0x21, 0, 0, 1, 0x2C }, ref Passerelle));
+			Assert.Equal(300, Passerelle);
 		}
 	}
 }

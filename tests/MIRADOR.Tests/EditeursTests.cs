@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using app::LORDATOR;
 using app::VELVETEC;
+using OleDbCommand = app::System.Data.OleDb.OleDbCommand;
 using OleDbDataAdapter = app::System.Data.OleDb.OleDbDataAdapter;
 
 namespace MIRADOR.Tests
@@ -142,8 +143,12 @@ namespace MIRADOR.Tests
 				frmTimings F = new frmTimings(Autre.Cnx, "Reseau 1", "Site 1", "Client A");
 				Dialogues.Champ<ComboBox>(F, "cboBitRate").SelectedItem = "7";
 				Dialogues.Champ<ComboBox>(F, "cboPeriodeTiming").SelectedItem = "6";
-				Dialogues.Champ<TextBox>(F, "txtBaseCalculTETS").Text = "3000";
+				// une base effacée garde la fenêtre ouverte
+				Dialogues.Champ<TextBox>(F, "txtBaseCalculTETS").Text = "";
 				Fermer(F);
+				Assert.False(F.IsDisposed);
+				Dialogues.Champ<TextBox>(F, "txtBaseCalculTETS").Text = "3000";
+				F.Close();
 				RESEAU R = new RESEAU(Autre.Cnx, "Site 1", "Reseau 1", "Client A");
 				R.RECUP_RECORD();
 				Assert.Equal(new int[] { 7, 6, 3000 }, new int[] { R.BitRate, R.PERIODE_TIMING, R.CALCUL_TPS_E_TS });
@@ -155,6 +160,13 @@ namespace MIRADOR.Tests
 				// la fenêtre du site réactivée recalcule son panneau (frmMainSite_Activated -> Refresh_Timing)
 				S.Refresh_Timing();
 				Assert.NotEqual(Avant, Dialogues.Champ<Label>(S, "lblValResMoy").Text);
+
+				// la barrière de la zone 1 à zéro pas, celle de la zone 2 valable : le contrôle d'intégrité refusera
+				Assert.False(S.OneTpsZero);
+				if (Autre.Cnx.State != ConnectionState.Open) Autre.Cnx.Open();
+				new OleDbCommand("UPDATE BARRIERES SET Td=0 WHERE ID=(SELECT IDB1 FROM ZONES WHERE ID=1)", Autre.Cnx).ExecuteNonQuery();
+				S.Refresh_Timing();
+				Assert.True(S.OneTpsZero);
 			}
 			finally
 			{

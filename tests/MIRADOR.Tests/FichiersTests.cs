@@ -241,6 +241,18 @@ namespace MIRADOR.Tests
 			Assert.False(SOuvre(Chemin + ".tmp", Base.MotDePasseUsine));
 			Assert.True(SOuvre(Chemin, Base.MotDePasseUsine));
 
+			// retiré puis remis (NULL pour Jet) ; une réponse pour un éventuel message d'erreur
+			foreach (string[] Changement in new string[][] { new string[] { "m2", "" }, new string[] { "", "m2" } })
+			{
+				RepondreChangement(Changement[0], Changement[1]);
+				Dialogues.Repondre(DialogResult.OK);
+				Fils.mnuChangePassWord_Click(null, EventArgs.Empty);
+				Dialogues.Oublier();
+				Assert.True(SOuvre(Chemin + ".tmp", Changement[1]));
+				Fils.ConnectDB.Open();
+				Fils.ConnectDB.Close();
+			}
+
 			Main.mnuSave_Click(null, EventArgs.Empty);
 			Fils.Close();
 			Assert.True(SOuvre(Chemin, "m2"));

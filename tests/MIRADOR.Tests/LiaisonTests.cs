@@ -30,7 +30,8 @@ namespace MIRADOR.Tests
 			return new frmMain();
 		}
 
-		// Fait tourner la boucle de messages (minuteries du panneau) jusqu'à la condition ou au délai.
+		// Fait tourner la boucle de messages (minuteries du panneau) jusqu'à la condition ou au délai, puis une fois de
+		// plus : ce que le panneau a passé à la fenêtre avant de changer d'état y est fait.
 		internal static bool Attendre(Func<bool> Condition, int Ms)
 		{
 			Stopwatch Chrono = Stopwatch.StartNew();
@@ -39,6 +40,7 @@ namespace MIRADOR.Tests
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
+			Application.DoEvents();
 			return Condition();
 		}
 
@@ -92,6 +94,15 @@ namespace MIRADOR.Tests
 			frmMain Main = Principale();
 			frmConnexionLocale Panneau = frmMain.Connexion_RS232;
 			Carte("Locale", true);
+			// les évènements de la liaison (échappement, connexion, fin), qui changent les contrôles des fenêtres,
+			// arrivent sur le fil de celles-ci et non sur les fils de la connexion et de la réception (le panneau a sa
+			// fenêtre, comme dans le programme)
+			Assert.NotEqual(IntPtr.Zero, Panneau.Handle);
+			System.Collections.Generic.List<int> Fils = new System.Collections.Generic.List<int>();
+			frmConnexionLocale.CONNEXION_OK Ouverte = (Type, Id) => Fils.Add(Thread.CurrentThread.ManagedThreadId);
+			frmConnexionLocale.CONNEXION_CLOSED Fermee = () => Fils.Add(Thread.CurrentThread.ManagedThreadId);
+			Panneau.Connexion_OK += Ouverte;
+			Panneau.Connexion_Closed += Fermee;
 			try
 			{
 				Dialogues.Appel(Panneau, "btnConnectLocale_Click", null, EventArgs.Empty);
@@ -106,8 +117,12 @@ namespace MIRADOR.Tests
 				Dialogues.Appel(Panneau, "btnDeconnexion_Click", null, EventArgs.Empty);
 				Attendre(() => Libre(Panneau), 2000);
 				Carte("Locale", false);
+				Panneau.Connexion_OK -= Ouverte;
+				Panneau.Connexion_Closed -= Fermee;
 			}
 			Assert.Equal("Non connecté", Etat(Main));
+			Assert.True(Fils.Count >= 3);
+			Assert.All(Fils, f => Assert.Equal(Thread.CurrentThread.ManagedThreadId, f));
 		}
 
 		[Fact]
@@ -151,6 +166,11 @@ namespace MIRADOR.Tests
 				app::VELVETEC.ConfigProjet.frmAdressageReseau Adressage = new app::VELVETEC.ConfigProjet.frmAdressageReseau(B.Cnx, "R", "S", "C", Main);
 				DataTable T = Dialogues.Champ<DataTable>(Adressage, "T");
 				Assert.Equal(new short[] { 400, 402, 600, 606 }, new short[] { (short)T.Rows[0][2], (short)T.Rows[1][2], (short)T.Rows[2][2], (short)T.Rows[3][2] });
+				// l'ordre 0 laissé sur chaque ligne est refusé avant tout envoi
+				Dialogues.Repondre(DialogResult.OK);
+				Dialogues.Appel(Adressage, "btnOk_Click", null, EventArgs.Empty);
+				Dialogues.Oublier();
+				Assert.EndsWith(frmMain.LocRM.GetString("txtMessageOrdreUniqueAdressage"), Dialogues.Vues[Dialogues.Vues.Count - 1]);
 				// l'ordre saisi : 606, 400, 600, 402
 				long[] Ordre = { 2, 4, 3, 1 };
 				for (int i = 0; i < 4; i++)
